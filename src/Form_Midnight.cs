@@ -168,7 +168,6 @@ namespace TELVONO
             UpDownTimeInit();
 
             dt_MDNTime = new DataTable();
-            dataGridView_MidNight.DataSource = dt_MDNTime;
 
             string line;
             string[] substrings;
@@ -251,6 +250,8 @@ namespace TELVONO
             {
                 dt_MDNTime.Columns.Add(substrings[index], typeof(string));
             }
+            // Bound once the columns exist: Mono's grid does not pick up columns added later.
+            dataGridView_MidNight.DataSource = dt_MDNTime;
 
             // The MDN_TABLE_LENGTH rows after the header fill the grid in the order B3 to A3.
             // nightLevel is then reassigned from column 1 of the raw rows, so these values replace

@@ -38,7 +38,7 @@ namespace TELVONO
             myPort = port;
         }
 
-        private bool check_com_port_main()
+        internal bool check_com_port_main()
         {
             if (myPort.IsOpen)
             {
@@ -55,7 +55,7 @@ namespace TELVONO
         /// Sends one command, blocks for one reply line, discards it, then waits 100 ms. Errors are
         /// shown and swallowed, so a failing command does not stop the commands after it.
         /// </summary>
-        private void Comm_write_data_nobg(String datastring)
+        internal void Comm_write_data_nobg(String datastring)
         {
             string data_in = "";
             try

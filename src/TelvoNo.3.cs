@@ -248,7 +248,7 @@ namespace TELVONO
         /// 300. Four bytes fill at most 8 hex digits, so the result always fits a uint. The error
         /// paths return 0, which cannot be told apart from a stored 0.
         /// </summary>
-        private uint Mem_read_data(int nbrBytes, int addrByte, int addrBank, bool setBank)
+        internal uint Mem_read_data(int nbrBytes, int addrByte, int addrBank, bool setBank)
         {
             string addrTx = "";
             string dataRx = "";
@@ -393,7 +393,7 @@ namespace TELVONO
                 // In multi-device programming c276 is sent and no reply line is read. Otherwise
                 // each c275 produces one line that must be read, or it would be picked up by the
                 // next ReadLine.
-                if (this.multidevProg == true)
+                if (multidevProg == true)
                     Comm_write_data_nobg("c276" + System.Environment.NewLine);
                 else
                 {
@@ -409,8 +409,10 @@ namespace TELVONO
             if (FormAttivo == enumForms.FORM_DALI_M)
                 return;
             Form_SelectDevice selDev = new Form_SelectDevice();
-            selDev.FormClosed += Form_SelectDevice_Closed;
             selDev.ShowDialog(this);
+            // Called once ShowDialog has returned rather than from FormClosed: Mono keeps this
+            // window disabled while the dialog's FormClosed runs, and PerformClick does nothing then.
+            Form_SelectDevice_Closed(selDev, EventArgs.Empty);
 
         }
 
@@ -799,8 +801,10 @@ namespace TELVONO
         {
 
             Form_SecurSet formSecurSet = new Form_SecurSet();
-            formSecurSet.FormClosed += Form_SecurSet_Closed;
             formSecurSet.ShowDialog(this);
+            // Called once ShowDialog has returned rather than from FormClosed: Mono keeps this
+            // window disabled while the dialog's FormClosed runs, and PerformClick does nothing then.
+            Form_SecurSet_Closed(formSecurSet, EventArgs.Empty);
         }
 
         private void pWMFrequencyToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -849,7 +853,7 @@ namespace TELVONO
 
         private void energySavingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form_EnergySaving formEssh = new Form_EnergySaving();
+            Form_OutCurrent formEssh = new Form_OutCurrent();
             formEssh.ShowDialog(this);
         }
 
