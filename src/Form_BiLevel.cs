@@ -210,7 +210,7 @@ namespace TELVONO
             }
             else
             {
-                radioButton_IN1_10.Checked = true;
+                radioButton_Trigger_1_10V.Checked = true;
             }
 
             carica_BiL = false;

@@ -384,8 +384,6 @@ namespace TELVONO
 
                 // set the start current to desired
                 currentStartSet_tmp = currentMaxSet_tmp;
-                // clean the constant light curve
-                TelvoNo.dt_CL.Columns.Clear();
 
                 textBox_startCurrent.Visible = false;
                 label8.Visible = false;

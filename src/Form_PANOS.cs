@@ -424,6 +424,7 @@ namespace TELVONO
         {
             if (radioButton_panos_12.Checked == true)
             {
+                panosModel = PANOS_MODEL_12;
                 IOUT_min = CURRENT_MIN_PANOS_12;
                 IOUT_max = CURRENT_MAX_PANOS_12;
 
@@ -434,6 +435,7 @@ namespace TELVONO
             }
             else
             {
+                panosModel = PANOS_MODEL_35;
                 IOUT_min = CURRENT_MIN_PANOS_35;
                 IOUT_max = CURRENT_MAX_PANOS_35;
 

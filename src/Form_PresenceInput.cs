@@ -321,7 +321,7 @@ namespace TELVONO
 
 
         // MaxDate is set before Value because the setter throws for a Value later than MaxDate.
-        dateTimePicker1.MaxDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, h, m, 20);
+        dateTimePicker1.MaxDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 20);
          Sec = presenceInputProlongFadingTime / 10;
          h = 0;
          m = (UInt16)(Sec / 60);

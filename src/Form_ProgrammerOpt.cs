@@ -13,8 +13,8 @@ namespace TELVONO
     public class Form_ProgrammerOpt : Form
     {        
         /// <summary>
-        /// The checkbox is not loaded from TelvoNo.multidevProg. The box starts unchecked and
-        /// this field starts false, so OK without ticking the box stores false.
+        /// The checkbox is loaded from TelvoNo.multidevProg, so OK without touching the box keeps
+        /// the stored setting.
         /// </summary>
         private bool multidevProg_tmp;
 
@@ -22,6 +22,7 @@ namespace TELVONO
         {
             InitializeComponent();
             label_ver.Text = TelvoNo.programmerFwVer;
+            checkBox_multiDevProg.Checked = TelvoNo.multidevProg;
         }
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)

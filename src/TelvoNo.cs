@@ -135,7 +135,7 @@ namespace TELVONO
                 // from addresses 003 to 046.
                 driverTXT_str = "";
                 // cerco la strings della versione dei driver
-                for (i = 0; i < mesgCounter; i++)
+                for (i = 0; i < nodeListDATA.Count; i++)
                 {
                     // Addresses are compared as three-digit, zero-padded text, for example 7
                     // becomes "007". The file must store ADDR the same way for any entry to match.

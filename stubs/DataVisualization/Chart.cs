@@ -233,7 +233,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 string text = Math.Round(value, 9).ToString(CultureInfo.CurrentCulture);
                 if (isX && hasAxisLabels)
                 {
-                    DataPoint point = points.Find(p => Math.Abs(p.X - value) < step / 1000);
+                    DataPoint point = points.Find(p => Math.Abs(p.X - value) < step / 1000 && !string.IsNullOrEmpty(p.AxisLabel));
                     text = point != null ? point.AxisLabel : "";
                 }
                 axis.CustomLabels.Add(new CustomLabel { Text = text, Position = value });

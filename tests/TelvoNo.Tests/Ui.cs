@@ -87,6 +87,29 @@ namespace TelvoNo.Tests
         }
 
         /// <summary>
+        /// "Connect...": types the port into the connection dialog, then the password into the
+        /// unlock dialog. Returns the texts of the message boxes shown on the way.
+        /// </summary>
+        public static List<string> Connect(TELVONO.TelvoNo main, string port, string password = "1234")
+        {
+            using (Dialogs dialogs = new Dialogs(
+                f =>
+                {
+                    Get<ComboBox>(f, "comboBox_port").Text = port;
+                    Click(f, "button_connect");
+                },
+                f =>
+                {
+                    Get<TextBox>(f, "textBox_PW").Text = password;
+                    Click(f, "button_PW");
+                }))
+            {
+                Click(main, "button_open_COM");
+                return dialogs.Messages;
+            }
+        }
+
+        /// <summary>
         /// "Work without a device": chooses the product at the index in the selection dialog.
         /// </summary>
         public static void ChooseModel(TELVONO.TelvoNo main, int index)
@@ -97,6 +120,35 @@ namespace TelvoNo.Tests
                 Click(f, "button_OK");
             }))
                 Click(main, "button_unconnMode");
+        }
+    }
+
+    /// <summary>
+    /// The device stand-in (stubs/device), started on a link path of its own.
+    /// </summary>
+    internal sealed class Device : IDisposable
+    {
+        static int count;
+        readonly Process process;
+        public readonly string Port;
+
+        public Device(string identity = "0100", string password = "1234")
+        {
+            Port = "/tmp/ttyTELVO-test-" + Process.GetCurrentProcess().Id + "-" + (++count);
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs/device/telvo-device"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            ProcessStartInfo start = new ProcessStartInfo(Path.Combine(dir, "stubs/device/telvo-device"), "-l " + Port + " -i " + identity + " -p " + password);
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            process = Process.Start(start);
+            Assert.StartsWith("ready", process.StandardOutput.ReadLine());
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+            File.Delete(Port);
         }
     }
 
