@@ -249,17 +249,19 @@ namespace TELVONO
         private void Form_BiLevel_Paint(object sender, PaintEventArgs e)
         {
             int current_start_reduction_val = (int)(TelvoNo.prod_connected.deviceMinCurrentPhy_per * TelvoNo.fattoreMaxCurrent);
-            // range_min_BiL_value starts at 0, so the first paint with a nonzero product
-            // overwrites the level with this device minimum. After that, paints change the level
-            // only when the minimum itself changes, so the user's choice otherwise stands. The
-            // repaint requested through ValueChanged finds an equal value and does not loop.
+            // When the device minimum changes, a level below it is raised to it, as the Midnight
+            // view does; a level read from a profile or the device otherwise stands. The repaint
+            // requested through ValueChanged finds an equal minimum and does not loop.
             if (range_min_BiL_value != current_start_reduction_val)
             {
                 range_min_BiL_value = current_start_reduction_val;
                 // NumericUpDown.Value throws outside Minimum..Maximum, so the product must fall
                 // within 10..90 here.
-                numericUpDown_Level.Value = range_min_BiL_value;
-                BiL_level = range_min_BiL_value;
+                if (BiL_level < range_min_BiL_value)
+                {
+                    numericUpDown_Level.Value = range_min_BiL_value;
+                    BiL_level = range_min_BiL_value;
+                }
             }
 
             DrawChartBiL(e);

@@ -1,15 +1,34 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using TELVONO;
 using Xunit;
+using Main = TELVONO.TelvoNo;
 
 namespace TelvoNo.Tests
 {
+    /// <summary>
+    /// The jobs that need no device: the main window, the views and dialogs, profiles.
+    /// </summary>
     public class WindowTests
     {
+        static double PointY(Chart chart, string series, int point)
+        {
+            return Ui.Get<double>(chart.Series[series].Points[point], "Y");
+        }
+
+        static Main MainWithModel(int product = 2)
+        {
+            Main main = Ui.NewMain();
+            Ui.ChooseModel(main, product);
+            return main;
+        }
+
         [Fact]
         public void MainWindowOpensClosed()
         {
-            TELVONO.TelvoNo main = Ui.NewMain();
+            Main main = Ui.NewMain();
             Assert.Equal("CLOSED", Ui.Text(main, "label_COMStatus"));
             Assert.True(main.IsMdiContainer);
             Assert.False(Ui.Get<Panel>(main, "panel_device").Visible);
@@ -18,14 +37,263 @@ namespace TelvoNo.Tests
         [Fact]
         public void UnconnectedModeShowsModelAndOpens1_10()
         {
-            TELVONO.TelvoNo main = Ui.NewMain();
+            Main main = Ui.NewMain();
             Ui.ChooseModel(main, 3);
             Assert.Equal("LED driver 0201", Ui.Text(main, "label_devModel"));
             Assert.Equal("1050 mA", Ui.Text(main, "label_maxCurrent"));
             Assert.Equal("105mA", Ui.Text(main, "label_minCurrent"));
-            Assert.Equal(TELVONO.TelvoNo.enumForms.FORM_1_10, TELVONO.TelvoNo.FormAttivo);
+            Assert.Equal(Main.enumForms.FORM_1_10, Main.FormAttivo);
             Assert.True(Ui.Get<Form_1_10>(main, "f1_10").Visible);
             Assert.True(Ui.Get<Panel>(main, "panel_device").Visible);
+        }
+
+        [Fact]
+        public void View1_10RedrawsMinimumAndCurve()
+        {
+            Main main = MainWithModel();
+            Form_1_10 view = Ui.Get<Form_1_10>(main, "f1_10");
+            Chart chart = Ui.Get<Chart>(view, "chart_1_10");
+
+            Ui.Get<TextBox>(view, "textBox_min").Text = "40";
+            Ui.Call(view, "textBox_min_Leave", null, EventArgs.Empty);
+            Assert.Equal(40, Form_1_10.min_1_10_value);
+            Assert.Equal(40, Main.settingsBank[150]);
+            Assert.Equal(70, PointY(chart, "Light curve", 50));
+
+            Ui.Get<RadioButton>(view, "radioButton_log").Checked = true;
+            Assert.Equal(1, Form_1_10.min_1_10_curve);
+            Assert.Equal(1, Main.settingsBank[151]);
+            Assert.True(PointY(chart, "Light curve", 50) < 50);
+        }
+
+        [Fact]
+        public void ViewBiLevelChangesLevelAndMode()
+        {
+            Main main = MainWithModel();
+            Ui.Click(main, "toolStripMenuItem_BiLevel");
+            Form_BiLevel view = Ui.Get<Form_BiLevel>(main, "fBilevel");
+            Assert.True(view.Visible);
+            Assert.Equal(Main.enumForms.FORM_BLEV, Main.FormAttivo);
+
+            Ui.Get<NumericUpDown>(view, "numericUpDown_Level").Value = 70;
+            Assert.Equal(70, Form_BiLevel.BiL_level);
+            Assert.Equal(70, Main.settingsBank[152]);
+            Assert.Equal(new[] { 0, 30 }, Ui.Get<int[]>(view, "nightLevel"));
+
+            Ui.Get<RadioButton>(view, "radioButton_RedBiLN").Checked = true;
+            Assert.Equal(1, Form_BiLevel.BiL_mode);
+            Assert.Equal(new[] { 30, 0 }, Ui.Get<int[]>(view, "nightLevel"));
+        }
+
+        [Fact]
+        public void ViewMidnightChangesLevelsAndTimes()
+        {
+            Main main = MainWithModel();
+            Ui.Click(main, "toolStripMenuItem_MidNight");
+            Form_Midnight view = Ui.Get<Form_Midnight>(main, "fMidnight");
+            Assert.True(view.Visible);
+            Assert.Equal(new[] { 100, 100, 50, 50, 30, 30 }, Form_Midnight.nightLevel);
+
+            Ui.Get<NumericUpDown>(view, "textBox_Table_Reduction_2").Value = 70;
+            Assert.Equal(70, Form_Midnight.nightLevel[2]);
+
+            Ui.Get<NumericUpDown>(view, "textBox_Table_Time_2").Value = -2;
+            Assert.Equal(new[] { 180, 240, 120 }, new[] { Form_Midnight.bars_time[0], Form_Midnight.bars_time[1], Form_Midnight.bars_time[2] });
+            Assert.Equal(60, Ui.Get<int[]>(view, "bars_width")[2]);
+        }
+
+        [Fact]
+        public void ViewMainsDimmingRedrawsCurve()
+        {
+            Main main = MainWithModel();
+            Ui.Click(main, "toolStripMenuItem_mainDimm");
+            Form_MainDimm view = Ui.Get<Form_MainDimm>(main, "fMainDimm");
+            Assert.True(view.Visible);
+            Chart chart = Ui.Get<Chart>(view, "chart_MainDimm");
+
+            Ui.Get<TrackBar>(view, "trackBar_VacMin").Value = 200;
+            Ui.Call(view, "trackBar_VacMin_Scroll", null, EventArgs.Empty);
+            Assert.Equal(200, Form_MainDimm.mainDimm_VacMin);
+            // Flat at the minimum light up to VacMin, 150 V + 120 V * 40 / 100 = 198 V.
+            Assert.Equal(Form_MainDimm.mainDimm_PercentMin, PointY(chart, "Light curve", 40));
+            Assert.Equal("150VAC", chart.Series["Light curve"].Points[0].AxisLabel);
+        }
+
+        [Fact]
+        public void ViewsDaliAndDaliMasterAndPanosOpen()
+        {
+            Main main = MainWithModel();
+            Ui.Click(main, "toolStripMenuItem_DALI");
+            Assert.Equal(Main.enumForms.FORM_DALI, Main.FormAttivo);
+            Assert.True(Ui.Get<Form>(main, "fDALI").Visible);
+            Assert.True(Ui.Get<Button>(main, "button_setMode").Enabled);
+
+            Ui.Click(main, "toolStripMenuItem_DaliM");
+            Assert.Equal(Main.enumForms.FORM_DALI_M, Main.FormAttivo);
+            Assert.False(Ui.Get<Form>(main, "fDALI").Visible);
+            Assert.False(Ui.Get<Panel>(main, "panel_device").Visible);
+            Assert.False(Ui.Get<Button>(main, "button_readMode").Enabled);
+
+            Ui.Click(main, "toolStripMenuItem_PANOS");
+            Form_PANOS panos = Ui.Get<Form_PANOS>(main, "fPanos");
+            Assert.True(panos.Visible);
+            Assert.False(Ui.Get<Form>(main, "fDALI_M").Visible);
+            Assert.Equal(Main.enumForms.FORM_PANOS, Main.FormAttivo);
+            Assert.False(Ui.Get<Button>(main, "button_setMode").Enabled);
+
+            // The chosen model is kept when the view is activated again.
+            Ui.Get<RadioButton>(panos, "radioButton_panos_35").Checked = true;
+            Assert.Equal(Form_PANOS.PANOS_MODEL_35, Form_PANOS.panosModel);
+            Ui.Call(panos, "Form_PANOS_Activated", null, EventArgs.Empty);
+            Assert.True(Ui.Get<RadioButton>(panos, "radioButton_panos_35").Checked);
+        }
+
+        [Fact]
+        public void PwmFrequencyOkKeepsCancelDrops()
+        {
+            Main main = MainWithModel();
+            using (new Dialogs(f => { Ui.Get<RadioButton>(f, "radioButton_fr_3").Checked = true; Ui.Click(f, "button_OK"); }))
+                Ui.Click(main, "pWMFrequencyToolStripMenuItem1");
+            Assert.Equal(3, Main.prod_connected.pwmOutFreq);
+            using (new Dialogs(f => { Ui.Get<RadioButton>(f, "radioButton_fr_5").Checked = true; Ui.Click(f, "button_CANCEL"); }))
+                Ui.Click(main, "pWMFrequencyToolStripMenuItem1");
+            Assert.Equal(3, Main.prod_connected.pwmOutFreq);
+        }
+
+        [Fact]
+        public void NtcSettingsOkKeepsCancelDrops()
+        {
+            Main main = MainWithModel();
+            int type = Form_ThermalSet.termalType;
+            using (new Dialogs(f => { Ui.Get<RadioButton>(f, "radioButton_NTC_custom").Checked = true; Ui.Click(f, "button_CANCEL"); }))
+                Ui.Click(main, "nTCSettingsToolStripMenuItem");
+            Assert.Equal(type, Form_ThermalSet.termalType);
+            using (new Dialogs(f => { Ui.Get<RadioButton>(f, "radioButton_NTC_custom").Checked = true; Ui.Click(f, "button_OK"); }))
+                Ui.Click(main, "nTCSettingsToolStripMenuItem");
+            Assert.NotEqual(type, Form_ThermalSet.termalType);
+        }
+
+        [Fact]
+        public void PresenceInputFromBiLevelAndMidnight()
+        {
+            Main main = MainWithModel();
+            Ui.Click(main, "toolStripMenuItem_BiLevel");
+            Form_BiLevel bilevel = Ui.Get<Form_BiLevel>(main, "fBilevel");
+            Form_BiLevel.BiL_Ex_presenceInputRetrigEnable = 0;
+            using (new Dialogs(f => { Ui.Get<CheckBox>(f, "checkBox_retrigger_en").Checked = true; Ui.Click(f, "button_ok"); }))
+                Ui.Get<CheckBox>(bilevel, "checkBox_PresenceInput").Checked = true;
+            Assert.Equal(1, Form_BiLevel.BiL_Ex_presenceInputEnable);
+            Assert.Equal(1, Form_BiLevel.BiL_Ex_presenceInputRetrigEnable);
+
+            // A fading time changed before opens again: its limit stays 20 s.
+            Form_BiLevel.BiL_Ex_presenceInputTf = 1234;
+            Ui.Click(main, "toolStripMenuItem_MidNight");
+            Form_Midnight midnight = Ui.Get<Form_Midnight>(main, "fMidnight");
+            using (new Dialogs(f => { Ui.Get<CheckBox>(f, "checkBox_retrigger_en").Checked = false; Ui.Click(f, "button_cancel"); }))
+                Ui.Get<CheckBox>(midnight, "checkBox_presenceEnable").Checked = true;
+            Assert.Equal(1, Form_Midnight.MdN_Ex_presenceInputEnable);
+            Assert.Equal(1, Form_BiLevel.BiL_Ex_presenceInputRetrigEnable);
+        }
+
+        [Fact]
+        public void OutputCurrentWithConstantLightCurve()
+        {
+            Main main = MainWithModel();
+            string clt = Path.Combine(Path.GetTempPath(), "telvono-test.clt");
+            File.Delete(clt);
+
+            // Unticking CL and cancelling leaves the table whole.
+            using (new Dialogs(f => { Ui.Get<CheckBox>(f, "checkBox_CL").Checked = false; Ui.Click(f, "button_Cancel"); }))
+                Ui.Click(main, "energySavingToolStripMenuItem");
+            Assert.Equal(2, Main.dt_CL.Columns.Count);
+
+            Dialogs dialogs = new Dialogs(
+                f =>
+                {
+                    Ui.Get<CheckBox>(f, "checkBox_CL").Checked = true;
+                    Ui.Click(f, "button_changeCL");
+                    Ui.Click(f, "button_OK");
+                },
+                cl =>
+                {
+                    Ui.Click(cl, "button_CL_write");
+                    Ui.Click(cl, "button_CL_reset");
+                    Ui.Click(cl, "button_CL_readTab");
+                    Ui.Click(cl, "button_OK");
+                },
+                Dialogs.File(clt),
+                Dialogs.File(clt));
+            using (dialogs)
+                Ui.Click(main, "energySavingToolStripMenuItem");
+            Assert.Equal(1, Main.constatLightEnabled);
+            Assert.Equal(130.0, Convert.ToDouble(Main.dt_CL.Rows[19][1]));
+            Assert.Equal(101.5, Convert.ToDouble(Main.dt_CL.Rows[0][1]));
+            Assert.True(Main.currentStartSet < Main.currentMaxSet);
+            Assert.StartsWith("Time (Hrs*1000);%", File.ReadAllText(clt));
+        }
+
+        [Fact]
+        public void ProgrammerOptionsKeepsMultiDevice()
+        {
+            Main main = Ui.NewMain();
+            using (new Dialogs(f => { Ui.Get<CheckBox>(f, "checkBox_multiDevProg").Checked = true; Ui.Click(f, "button_OK"); }))
+                Ui.Click(main, "programmerOptionsToolStripMenuItem");
+            Assert.True(Main.multidevProg);
+            using (new Dialogs(f => { Assert.Equal("?", Ui.Text(f, "label_ver")); Ui.Click(f, "button_OK"); }))
+                Ui.Click(main, "programmerOptionsToolStripMenuItem");
+            Assert.True(Main.multidevProg);
+            using (new Dialogs(f => { Ui.Get<CheckBox>(f, "checkBox_multiDevProg").Checked = false; Ui.Click(f, "button_CANCEL"); }))
+                Ui.Click(main, "programmerOptionsToolStripMenuItem");
+            Assert.True(Main.multidevProg);
+        }
+
+        [Fact]
+        public void ProfileSaveThenLoadRestoresModelModeAndSettings()
+        {
+            string pro = Path.Combine(Path.GetTempPath(), "telvono-test.pro");
+            File.Delete(pro);
+            Main main = Ui.NewMain();
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Ui.Click(main, "toolStripMenuItem_Prof_Save");
+                Assert.Equal(new[] { "Select a device model before save a profile!" }, dialogs.Messages);
+            }
+
+            Ui.ChooseModel(main, 2);
+            Ui.Click(main, "toolStripMenuItem_BiLevel");
+            Form_BiLevel view = Ui.Get<Form_BiLevel>(main, "fBilevel");
+            Ui.Get<NumericUpDown>(view, "numericUpDown_Level").Value = 70;
+            Ui.Get<RadioButton>(view, "radioButton_Trigger_1_10V").Checked = true;
+            Main.prod_connected.pwmOutFreq = 3;
+            using (new Dialogs(Dialogs.File(pro)))
+                Ui.Click(main, "toolStripMenuItem_Prof_Save");
+
+            // A fresh start with other values.
+            main = Ui.NewMain();
+            Form_BiLevel.BiL_level = 50;
+            Form_BiLevel.BiL_trigger = 0;
+            Main.prod_0200.pwmOutFreq = 0;
+            using (Dialogs dialogs = new Dialogs(Dialogs.File(pro)))
+            {
+                Ui.Click(main, "toolStripMenuItem_Prof_Load");
+                Assert.Equal(new[] { "Profile read correctly!" }, dialogs.Messages);
+            }
+            Assert.Equal("LED driver 0200", Ui.Text(main, "label_devModel"));
+            Assert.Equal(Main.enumForms.FORM_BLEV, Main.FormAttivo);
+            Assert.Equal(70, Form_BiLevel.BiL_level);
+            Assert.Equal(3, Main.prod_connected.pwmOutFreq);
+            view = Ui.Get<Form_BiLevel>(main, "fBilevel");
+            Ui.Call(view, "Form_BiLevel_Activated", null, EventArgs.Empty);
+            Assert.True(Ui.Get<RadioButton>(view, "radioButton_Trigger_1_10V").Checked);
+            Assert.Equal(1, Form_BiLevel.BiL_trigger);
+        }
+
+        [Fact]
+        public void QuitClosesTheWindow()
+        {
+            Main main = Ui.NewMain();
+            Ui.Click(main, "toolStripMenuItem_Quit");
+            Assert.False(main.Visible);
         }
     }
 }
