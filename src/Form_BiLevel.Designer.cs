@@ -409,6 +409,9 @@ namespace TELVONO
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Form_BiLevel";
             this.Activated += new System.EventHandler(this.Form_BiLevel_Activated);
+            // Mono raises Activated only for a view shown after another one: a view shown again
+            // (after Read, a profile load) shows its settings too.
+            this.VisibleChanged += new System.EventHandler(this.Form_BiLevel_Activated);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form_BiLevel_Paint);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Form_BiLevel_MouseUp);
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_Level)).EndInit();

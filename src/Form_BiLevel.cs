@@ -169,8 +169,10 @@ namespace TELVONO
             }
             else if (BiL_mode == BIL_MODE_BILEVEL_N)
             {
-                radioButton_RedBiL.Checked = false;
+                // BILEVEL N is checked first: radioButton_RedBiL_CheckedChanged, raised as BILEVEL
+                // loses the check, then finds it and moves the chart and the level controls.
                 radioButton_RedBiLN.Checked = true;
+                radioButton_RedBiL.Checked = false;
                 nightLevel[INTERVAL_DARK] = BIL_TON_EXT - BiL_level;
                 nightLevel[INTERVAL_LIGHT] = 0;
             }

@@ -1025,6 +1025,9 @@ namespace TELVONO
                 this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
                 this.Text = "Form_MainDimm";
                 this.Activated += new System.EventHandler(this.Form_MainDimm_Activated);
+                // Mono raises Activated only for a view shown after another one: a view shown again
+                // (after Read, a profile load) shows its settings too.
+                this.VisibleChanged += new System.EventHandler(this.Form_MainDimm_Activated);
                 this.Load += new System.EventHandler(this.Form_MainDimm_Load);
                 this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form_MainDimm_Paint);
                 this.groupBox_LightMin.ResumeLayout(false);

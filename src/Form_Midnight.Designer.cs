@@ -672,6 +672,9 @@ namespace TELVONO
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Form_Midnight";
             this.Activated += new System.EventHandler(this.Form_Midnight_Activated);
+            // Mono raises Activated only for a view shown after another one: a view shown again
+            // (after Read, a profile load) shows its settings too.
+            this.VisibleChanged += new System.EventHandler(this.Form_Midnight_Activated);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form_Midnight_Paint);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form_Midnight_MouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form_Midnight_MouseMove);

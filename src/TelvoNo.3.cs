@@ -125,8 +125,10 @@ namespace TELVONO
 
                 for (int i = 0; i < 4; i++)
                 {
-                    // Times are 2 bytes each, so their addresses step by 2.
-                    Form_Midnight.bars_time[i] = Convert.ToInt32(Mem_read_data(2, ADDR_MIDN_TIMES + (i * 2), 0, false));
+                    // Times are 2 bytes each, so their addresses step by 2. Slot i holds
+                    // bars_time[i + 1], as WriteParameters_Midnight writes it; Form_Midnight_Activated
+                    // works out bars_time[0] and [5] from these.
+                    Form_Midnight.bars_time[i + 1] = Convert.ToInt32(Mem_read_data(2, ADDR_MIDN_TIMES + (i * 2), 0, false));
                 }
 
                 Form_Midnight.MDN_soft_dimm = Convert.ToInt32(Mem_read_data(1, ADDR_SOFT_DIM, 0, false));

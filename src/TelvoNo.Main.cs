@@ -341,6 +341,9 @@ namespace TELVONO
         {
             if (check_com_port_main() == false) return;
 
+            // The view's own settings go last: the presence prolongation fading time's low byte
+            // shares address 150 with ADDR_1_10_MIN.
+            WriteParameters_Common();
             switch (FormAttivo)
             {
                 case enumForms.FORM_1_10: WriteParameters_1_10(); break;
@@ -349,7 +352,6 @@ namespace TELVONO
                 case enumForms.FORM_MAINDIMM: WriteParameters_MainDimm(); break;
                 case enumForms.FORM_DALI: WriteParameters_Dali(); break;
             }
-            WriteParameters_Common();
 
             Cursor = Cursors.WaitCursor;
             button_setMode.Enabled = false;
@@ -363,17 +365,16 @@ namespace TELVONO
             if (check_com_port_main() == false) return;
 
             ReadParameters_Common();
+            // The view of the mode read is opened by its menu item, as a profile load does, and
+            // shows the values read when it is activated again.
             switch (FormAttivo)
             {
-                case enumForms.FORM_1_10: ReadParameters_1_10(); break;
-                case enumForms.FORM_BLEV: ReadParameters_BiLevel(); break;
-                case enumForms.FORM_MIDN: ReadParameters_Midnight(); break;
-                case enumForms.FORM_MAINDIMM: ReadParameters_Maindimm(); break;
-                case enumForms.FORM_DALI: ReadParameters_Dali(); break;
+                case enumForms.FORM_1_10: ReadParameters_1_10(); toolStripMenuItem_1_10.PerformClick(); break;
+                case enumForms.FORM_BLEV: ReadParameters_BiLevel(); toolStripMenuItem_BiLevel.PerformClick(); break;
+                case enumForms.FORM_MIDN: ReadParameters_Midnight(); toolStripMenuItem_MidNight.PerformClick(); break;
+                case enumForms.FORM_MAINDIMM: ReadParameters_Maindimm(); toolStripMenuItem_mainDimm.PerformClick(); break;
+                case enumForms.FORM_DALI: ReadParameters_Dali(); toolStripMenuItem_DALI.PerformClick(); break;
             }
-            // The view shows the values read when it is activated again.
-            ActiveMdiChild?.Hide();
-            ActiveMdiChild?.Show();
 
             Cursor = Cursors.WaitCursor;
             button_setMode.Enabled = false;
