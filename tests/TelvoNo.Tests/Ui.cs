@@ -75,6 +75,7 @@ namespace TelvoNo.Tests
             TELVONO.TelvoNo.PasswordOK = false;
             TELVONO.TelvoNo.multidevProg = false;
             TELVONO.TelvoNo.programmerFwVer = "?";
+            Form_BiLevel.BiL_Ex_presenceInputEnable = 0;
             TELVONO.TelvoNo main = new TELVONO.TelvoNo();
             main.Show();
             Pump();
