@@ -667,6 +667,8 @@ namespace TELVONO
             toolStripMenuItem_mainDimm.ForeColor = Color.White;
             fDALI_M.Hide();
             toolStripMenuItem_DaliM.ForeColor = Color.Khaki;
+            fPanos.Hide();
+            toolStripMenuItem_PANOS.ForeColor = Color.White;
 
             button_setMode.Enabled = true;
             button_readMode.Enabled = true;

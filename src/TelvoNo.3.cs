@@ -841,6 +841,7 @@ namespace TELVONO
             fMidnight.Hide(); toolStripMenuItem_MidNight.ForeColor = Color.White;
             fDALI.Hide(); toolStripMenuItem_DALI.ForeColor = Color.White;
             fMainDimm.Hide(); toolStripMenuItem_mainDimm.ForeColor = Color.White;
+            fPanos.Hide(); toolStripMenuItem_PANOS.ForeColor = Color.White;
 
             button_setMode.Enabled = false;
             button_readMode.Enabled = false;

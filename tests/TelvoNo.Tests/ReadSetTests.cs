@@ -64,7 +64,7 @@ namespace TelvoNo.Tests
                 Form_ThermalSet.resLEDstart = 40000;
                 Form_ThermalSet.resLEDoff = 12345;
                 Form_ThermalSet.termalStart = 85;
-                Form_ThermalSet.termalOff = 105;
+                Form_ThermalSet.termalOff = 95;
                 Main.prod_connected.pwmOutFreq = 5;
                 SetAndRead(main, () =>
                 {
@@ -78,7 +78,7 @@ namespace TelvoNo.Tests
                 Form_1_10 view = Ui.Get<Form_1_10>(main, "f1_10");
                 Assert.Equal("35", Ui.Text(view, "textBox_min"));
                 Assert.True(Ui.Get<RadioButton>(view, "radioButton_log").Checked);
-                Assert.Equal(new[] { 6, 25, 40000, 12345, 85, 105 },
+                Assert.Equal(new[] { 6, 25, 40000, 12345, 85, 95 },
                     new[] { Form_ThermalSet.termalType, Form_ThermalSet.termalLightMin, Form_ThermalSet.resLEDstart,
                             Form_ThermalSet.resLEDoff, Form_ThermalSet.termalStart, Form_ThermalSet.termalOff });
                 Assert.Equal(5, Main.prod_connected.pwmOutFreq);

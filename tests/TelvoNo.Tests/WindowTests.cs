@@ -146,6 +146,9 @@ namespace TelvoNo.Tests
             Assert.Equal(Form_PANOS.PANOS_MODEL_35, Form_PANOS.panosModel);
             Ui.Call(panos, "Form_PANOS_Activated", null, EventArgs.Empty);
             Assert.True(Ui.Get<RadioButton>(panos, "radioButton_panos_35").Checked);
+
+            Ui.Click(main, "toolStripMenuItem_1_10");
+            Assert.False(panos.Visible);
         }
 
         [Fact]
