@@ -167,6 +167,7 @@ namespace TelvoNo.Tests
         public void NtcSettingsOkKeepsCancelDrops()
         {
             Main main = MainWithModel();
+            Form_ThermalSet.termalType = 0;   // statics outlive the tests before this one
             int type = Form_ThermalSet.termalType;
             using (new Dialogs(f => { Ui.Get<RadioButton>(f, "radioButton_NTC_custom").Checked = true; Ui.Click(f, "button_CANCEL"); }))
                 Ui.Click(main, "nTCSettingsToolStripMenuItem");
