@@ -95,22 +95,8 @@ namespace TELVONO
                     Comm_write_data_nobg("val" + 70.ToString("000") + Environment.NewLine);//RegistroPC_06e --> CP_DVP_PD byte MSB=0x46
                     Comm_write_data_nobg("c273" + Environment.NewLine);//   RTRF_POTE_DW_PD = 1
 
-                    int ind, tmp_val;
                     string dataString1="";
-                    for (ind = 0; ind < 4; ind++)
-                    {
-                        // Each character is sent as its three-digit character code, e.g. '1' is
-                        // 49, sent as "val049".
-                        tmp_val = System.Convert.ToInt32(password[ind]);
-                        dataString1 = tmp_val.ToString("000");
-                        Comm_write_data_nobg("val" + dataString1 + Environment.NewLine);//mode_word
-                        Comm_write_data_nobg("c257" + Environment.NewLine);//UNPROTECTMTP = 1
-                        Comm_write_data_nobg("c129" + Environment.NewLine);//PROGRAM_DW = 1
-
-                        dataString1 = ind.ToString("000");//tmpcntr_w
-                        Comm_write_data_nobg("val" + dataString1 + Environment.NewLine);//counter_pc
-                        Comm_write_data_nobg("c275" + Environment.NewLine);//INCRPOINTER = 1
-                    }
+                    sendPasswordChars(password);
                     string data_in = "";
                     string data_out = "";
                     Comm_write_data_nobg("val" +                    2.ToString("000") + Environment.NewLine);//mode_wordR
@@ -149,6 +135,30 @@ namespace TELVONO
             // unlock succeeded or not.
             this.Cursor = Cursors.Default;
             Close();
+        }
+
+        /// <summary>
+        /// Writes the first four characters of password into the bank selected before: bank 70
+        /// checks them, bank 71 (Form_PassWordMaster) stores them as the new password.
+        /// </summary>
+        internal void sendPasswordChars(String password)
+        {
+            int ind, tmp_val;
+            string dataString1="";
+            for (ind = 0; ind < 4; ind++)
+            {
+                // Each character is sent as its three-digit character code, e.g. '1' is
+                // 49, sent as "val049".
+                tmp_val = System.Convert.ToInt32(password[ind]);
+                dataString1 = tmp_val.ToString("000");
+                Comm_write_data_nobg("val" + dataString1 + Environment.NewLine);//mode_word
+                Comm_write_data_nobg("c257" + Environment.NewLine);//UNPROTECTMTP = 1
+                Comm_write_data_nobg("c129" + Environment.NewLine);//PROGRAM_DW = 1
+
+                dataString1 = ind.ToString("000");//tmpcntr_w
+                Comm_write_data_nobg("val" + dataString1 + Environment.NewLine);//counter_pc
+                Comm_write_data_nobg("c275" + Environment.NewLine);//INCRPOINTER = 1
+            }
         }
 
         private void button_PW_Click(object sender, EventArgs e)

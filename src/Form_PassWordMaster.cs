@@ -34,14 +34,7 @@ namespace TELVONO
             Cursor = Cursors.WaitCursor;
             fPW.Comm_write_data_nobg("val" + 71.ToString("000") + Environment.NewLine);
             fPW.Comm_write_data_nobg("c273" + Environment.NewLine);
-            for (int ind = 0; ind < 4; ind++)
-            {
-                fPW.Comm_write_data_nobg("val" + System.Convert.ToInt32(password[ind]).ToString("000") + Environment.NewLine);
-                fPW.Comm_write_data_nobg("c257" + Environment.NewLine);
-                fPW.Comm_write_data_nobg("c129" + Environment.NewLine);
-                fPW.Comm_write_data_nobg("val" + ind.ToString("000") + Environment.NewLine);
-                fPW.Comm_write_data_nobg("c275" + Environment.NewLine);
-            }
+            fPW.sendPasswordChars(password);
             Cursor = Cursors.Default;
 
             Form_SecurSet.PassWord_Changed = true;

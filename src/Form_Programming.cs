@@ -63,12 +63,7 @@ namespace TELVONO
                     return;
                 }
 
-                TelvoNo.FormAttivo = (TelvoNo.enumForms)mainForm.Mem_read_data(1, TelvoNo.ADDR_WORKING_MODE, 2, true);
-                prod.pwmOutFreq = (int)mainForm.Mem_read_data(1, TelvoNo.ADDR_PWM_FREQ, 2, false);
-                TelvoNo.currentMaxPer = (int)mainForm.Mem_read_data(1, TelvoNo.ADDR_CONSTANTLIGHT_PERCENT, 2, false);
-                TelvoNo.constatLightEnabled = (int)mainForm.Mem_read_data(1, TelvoNo.ADDR_CONSTANTLIGHT_ENABLE, 2, false);
-                TelvoNo.currentMaxSet = (int)mainForm.Mem_read_data(2, TelvoNo.ADDR_OUTPUTCURRENT_MAX, 2, false);
-                TelvoNo.currentStartSet = (int)mainForm.Mem_read_data(2, TelvoNo.ADDR_OUTPUTCURRENT_START, 2, false);
+                mainForm.ReadParameters_ModeAndCurrent();
                 TelvoNo.currentMax = prod.deviceMaxCurrent;
                 TelvoNo.fattoreMaxCurrent = (float)prod.deviceMaxCurrent / (float)TelvoNo.currentStartSet;
 

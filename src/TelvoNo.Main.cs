@@ -504,6 +504,20 @@ namespace TELVONO
         }
 
         /// <summary>
+        /// Selects bank 2 and reads the working mode into FormAttivo, then the PWM frequency, the
+        /// output current and the constant light: the connection dialog reads these on connect.
+        /// </summary>
+        internal void ReadParameters_ModeAndCurrent()
+        {
+            FormAttivo = (enumForms)Mem_read_data(1, ADDR_WORKING_MODE, 2, true);
+            prod_connected.pwmOutFreq = Convert.ToInt32(Mem_read_data(1, ADDR_PWM_FREQ, 0, false));
+            currentMaxSet = Convert.ToInt32(Mem_read_data(2, ADDR_OUTPUTCURRENT_MAX, 0, false));
+            currentStartSet = Convert.ToInt32(Mem_read_data(2, ADDR_OUTPUTCURRENT_START, 0, false));
+            constatLightEnabled = Convert.ToInt32(Mem_read_data(1, ADDR_CONSTANTLIGHT_ENABLE, 0, false));
+            currentMaxPer = Convert.ToInt32(Mem_read_data(1, ADDR_CONSTANTLIGHT_PERCENT, 0, false));
+        }
+
+        /// <summary>
         /// Reads back what WriteParameters_Common writes; the working mode goes into FormAttivo.
         /// </summary>
         private void ReadParameters_Common()
@@ -513,12 +527,7 @@ namespace TELVONO
             {
                 serialPort1.DiscardInBuffer();
 
-                FormAttivo = (enumForms)Mem_read_data(1, ADDR_WORKING_MODE, 2, true);
-                prod_connected.pwmOutFreq = Convert.ToInt32(Mem_read_data(1, ADDR_PWM_FREQ, 0, false));
-                currentMaxSet = Convert.ToInt32(Mem_read_data(2, ADDR_OUTPUTCURRENT_MAX, 0, false));
-                currentStartSet = Convert.ToInt32(Mem_read_data(2, ADDR_OUTPUTCURRENT_START, 0, false));
-                constatLightEnabled = Convert.ToInt32(Mem_read_data(1, ADDR_CONSTANTLIGHT_ENABLE, 0, false));
-                currentMaxPer = Convert.ToInt32(Mem_read_data(1, ADDR_CONSTANTLIGHT_PERCENT, 0, false));
+                ReadParameters_ModeAndCurrent();
 
                 Form_ThermalSet.termalType = Convert.ToInt32(Mem_read_data(1, ADDR_THERMO_MODE, 0, false));
                 Form_ThermalSet.termalLightMin = Convert.ToInt32(Mem_read_data(1, ADDR_THERMO_MIN_PERCENT, 0, false));
