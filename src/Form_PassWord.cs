@@ -184,6 +184,9 @@ namespace TELVONO
         {
             fPWmaster = new Form_PassWordMaster();
             fPWmaster.ShowDialog(this);
+            // Disposed here, as in TelvoNo.passwordToolStripMenuItem1_Click: its message box is
+            // owned by it.
+            fPWmaster.Dispose();
         }
 
         private void textBox_PW_KeyDown(object sender, KeyEventArgs e)

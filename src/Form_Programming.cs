@@ -57,6 +57,8 @@ namespace TELVONO
                 Form_PassWord fPW = new Form_PassWord();
                 fPW.setSerialPort(port);
                 fPW.ShowDialog(this);
+                // Disposed here, as in TelvoNo.passwordToolStripMenuItem1_Click.
+                fPW.Dispose();
                 if (!TelvoNo.PasswordOK)
                 {
                     Disconnect();

@@ -807,6 +807,10 @@ namespace TELVONO
             // Called once ShowDialog has returned rather than from FormClosed: Mono keeps this
             // window disabled while the dialog's FormClosed runs, and PerformClick does nothing then.
             Form_SecurSet_Closed(formSecurSet, EventArgs.Empty);
+            // Disposed here: under Mono a dialog owns the dialogs and message boxes shown from it,
+            // and finalizing one of them lays out controls whose fonts may be finalized already,
+            // and the program stops.
+            formSecurSet.Dispose();
         }
 
         private void pWMFrequencyToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -858,6 +862,8 @@ namespace TELVONO
         {
             Form_OutCurrent formEssh = new Form_OutCurrent();
             formEssh.ShowDialog(this);
+            // Disposed here, as in passwordToolStripMenuItem1_Click.
+            formEssh.Dispose();
         }
 
         private void prifilesToolStripMenuItem1_Click(object sender, EventArgs e)

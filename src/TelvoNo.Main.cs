@@ -323,6 +323,8 @@ namespace TELVONO
             formProg.ShowDialog(this);
             // Called once ShowDialog has returned, as in button_unconnMode_Click.
             Form_Programming_Closed(formProg, EventArgs.Empty);
+            // Disposed here, as in passwordToolStripMenuItem1_Click.
+            formProg.Dispose();
         }
 
         private void button_close_COM_Click(object sender, EventArgs e)
