@@ -54,7 +54,9 @@ namespace TELVONO
 
             chart_1_10.Titles.Add("1-10V dimming");
 
-            UpdateChartLight();
+            // The controls are filled from the stored minimum and curve before the chart is drawn,
+            // so a profile loaded before the first show keeps its values.
+            Form_1_10_Activated(null, null);
 
             trackBar_min.TickStyle = TickStyle.TopLeft; 
         }

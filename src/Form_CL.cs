@@ -267,11 +267,11 @@ namespace TELVONO
         private void button_CL_linear_Click(object sender, EventArgs e)
         {
             // With an end of life of 30 the step is 1.5, so the times are 1.5, 3, 4.5 ... 30. The
-            // "##" format shows them rounded, as 2, 3, 5 ... 30.
+            // "0" format shows them rounded, as 2, 3, 5 ... 30, and a time below 0.5 as 0.
             float step = (Time_EndOfLife_tmp / 20.0f);
             for (int n = 0; n < TelvoNo.dt_CL.Rows.Count; n++)
             {
-                dt_CL_tmp.Rows[n][0] = ((n + 1) * step).ToString("##");
+                dt_CL_tmp.Rows[n][0] = ((n + 1) * step).ToString("0");
                 // With a maximum of 130 each point adds 30 / 20 = 1.5 %, giving 101.5, 103.0 ...
                 // 130.0.
                 dt_CL_tmp.Rows[n][1] = (100 + ((currentMax_Per_tmp - 100) / 20.0 * (n + 1))).ToString("###.0");

@@ -279,16 +279,17 @@ namespace TELVONO
         UInt16 h, m, s; int Sec;
         // Times are held in tenths of a second. Sec is the whole seconds, m and s are its minutes
         // and seconds, and the tenths remainder becomes milliseconds for the cent control.
-        // Example: Tu = 653 gives Sec 65, m 1, s 5 and c 300.
+        // Example: Tu = 653 gives Sec 65, m 1, s 5 and c 300. c is taken before the picker is
+        // set, because its ValueChanged rebuilds Tu from the cent control, still 0.
         Sec = presenceInputTu / 10;
         h = 0;
         m = (UInt16)(Sec / 60);
         Sec -= m * 60;
         s = (UInt16)Sec;
+        UInt16 c = (UInt16)(presenceInputTu % 10 * 100);
         // Only Minute and Second are read back from this DateTime; the date is today and the hour
         // is always 0. An m above 59 (Tu of 36000 or more) makes the DateTime constructor throw.
         dateTimePicker_RampUp_dec.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, h, m, s);
-        UInt16 c = (UInt16)(presenceInputTu % 10 * 100);
         numericUpDown_RampUp_cent.Value =(Decimal) c;
 
 
@@ -306,8 +307,8 @@ namespace TELVONO
         m = (UInt16)(Sec / 60);
         Sec -= m * 60;
         s = (UInt16)Sec;
-        dateTimePicker_RampDw_dec.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, h, m, s);
         c = (UInt16)(presenceInputTf % 10 * 100);
+        dateTimePicker_RampDw_dec.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, h, m, s);
         numericUpDown_RampDw_cent.Value =(Decimal) c;
 
 
@@ -327,8 +328,8 @@ namespace TELVONO
          m = (UInt16)(Sec / 60);
          Sec -= m * 60;
          s = (UInt16)Sec;
-         dateTimePicker1.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, h, m, s);
         c = (UInt16)(presenceInputProlongFadingTime % 10 * 100);
+         dateTimePicker1.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, h, m, s);
         numericUpDown_prolong_fade_time.Value =(Decimal) c;
         
         

@@ -211,6 +211,13 @@ namespace TELVONO
                     node = doc.CreateElement("DATA");
                     node.InnerText = Form_Midnight.MDN_soft_dimm.ToString("000");
                     node13.AppendChild(node);
+
+                    node = doc.CreateElement("ADDR");
+                    node.InnerText = ADDR_PRESENCE_ENABLE.ToString("000");
+                    node13.AppendChild(node);
+                    node = doc.CreateElement("DATA");
+                    node.InnerText = Form_Midnight.MdN_Ex_presenceInputEnable.ToString("000");
+                    node13.AppendChild(node);
                     break;
                 case enumForms.FORM_MAINDIMM:
                     // Same two-byte split. The high byte goes to ADDR_MAINDIMM_VAC_MIN and the low
@@ -273,10 +280,10 @@ namespace TELVONO
                     break;
             }
 
-            // This block depends only on the bi-level presence flag, not on FormAttivo, so it is
-            // written under any mode whenever the flag is 1. The flag's own address is written
-            // only in the bi-level block.
-            if (Form_BiLevel.BiL_Ex_presenceInputEnable == 1)
+            // This block depends on the active mode's presence flag: the midnight one in
+            // midnight mode, the bi-level one under any other mode, whenever it is 1. The flag's
+            // own address is written only in the bi-level and midnight blocks.
+            if (PresenceInputEnable == 1)
             {
                 node = doc.CreateElement("ADDR");
                 node.InnerText = ADDR_PRESENCE_INPUT.ToString("000");

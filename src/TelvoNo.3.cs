@@ -860,6 +860,8 @@ namespace TELVONO
 
         private void energySavingToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // From now on the timer keeps the "To set" labels in step with what the dialog sets.
+            timer_UpdateTextNewSettings.Start();
             Form_OutCurrent formEssh = new Form_OutCurrent();
             formEssh.ShowDialog(this);
             // Disposed here, as in passwordToolStripMenuItem1_Click.
@@ -1020,6 +1022,10 @@ namespace TELVONO
 
         private void timer_UpdateTextNewSettings_Tick(object sender, EventArgs e)
         {
+            if (constatLightEnabled == 0) label_CL_en_set.Text = "NO";
+            else label_CL_en_set.Text = "YES";
+
+            label_out_curr_set.Text = currentMaxSet.ToString() + " mA";
         }
     }
 }

@@ -123,6 +123,15 @@ namespace TELVONO
         public static DataTable dt_CL;
         #endregion
 
+        /// <summary>
+        /// The presence input flag of the active mode: the Midnight view keeps its own, every
+        /// other mode the BiLevel one. The presence settings themselves are Form_BiLevel's.
+        /// </summary>
+        private static int PresenceInputEnable
+        {
+            get { return FormAttivo == enumForms.FORM_MIDN ? Form_Midnight.MdN_Ex_presenceInputEnable : Form_BiLevel.BiL_Ex_presenceInputEnable; }
+        }
+
         private enumForms LastFormAttivo = enumForms.NESSUNO;
         private bool ProductConnected = false;
         private int errors = 0;
@@ -155,9 +164,10 @@ namespace TELVONO
             fMidnight = new Form_Midnight();
             fMainDimm = new Form_MainDimm();
             fPanos = new Form_PANOS();
-            // No DALI code exists: both DALI views are plain windows.
-            fDALI = new Form() { Text = "DALI" };
-            fDALI_M = new Form() { Text = "DALI Master" };
+            // No DALI code exists: both DALI views are plain windows, without a close box like
+            // the other views.
+            fDALI = new Form() { Text = "DALI", ControlBox = false };
+            fDALI_M = new Form() { Text = "DALI Master", ControlBox = false };
 
             Create_CL_table();
         }
@@ -368,14 +378,15 @@ namespace TELVONO
 
             ReadParameters_Common();
             // The view of the mode read is opened by its menu item, as a profile load does, and
-            // shows the values read when it is activated again.
+            // shows the values read when it is activated again. The device's Mode label shows the
+            // mode read in the words the connection uses.
             switch (FormAttivo)
             {
-                case enumForms.FORM_1_10: ReadParameters_1_10(); toolStripMenuItem_1_10.PerformClick(); break;
-                case enumForms.FORM_BLEV: ReadParameters_BiLevel(); toolStripMenuItem_BiLevel.PerformClick(); break;
-                case enumForms.FORM_MIDN: ReadParameters_Midnight(); toolStripMenuItem_MidNight.PerformClick(); break;
-                case enumForms.FORM_MAINDIMM: ReadParameters_Maindimm(); toolStripMenuItem_mainDimm.PerformClick(); break;
-                case enumForms.FORM_DALI: ReadParameters_Dali(); toolStripMenuItem_DALI.PerformClick(); break;
+                case enumForms.FORM_1_10: ReadParameters_1_10(); toolStripMenuItem_1_10.PerformClick(); label_Wmode.Text = "1 - 10V"; break;
+                case enumForms.FORM_BLEV: ReadParameters_BiLevel(); toolStripMenuItem_BiLevel.PerformClick(); label_Wmode.Text = "BILEVEL"; break;
+                case enumForms.FORM_MIDN: ReadParameters_Midnight(); toolStripMenuItem_MidNight.PerformClick(); label_Wmode.Text = "MIDNIGHT"; break;
+                case enumForms.FORM_MAINDIMM: ReadParameters_Maindimm(); toolStripMenuItem_mainDimm.PerformClick(); label_Wmode.Text = "MAIN DIMM"; break;
+                case enumForms.FORM_DALI: ReadParameters_Dali(); toolStripMenuItem_DALI.PerformClick(); label_Wmode.Text = "DALI"; break;
             }
 
             Cursor = Cursors.WaitCursor;
@@ -482,8 +493,8 @@ namespace TELVONO
                 Mem_write_data(Form_ThermalSet.termalOff, 1, ADDR_THERMO_TEMP_OFF, 2, false);
                 Mem_write_data(prod_connected.ntc_pullup, 2, ADDR_THERMO_RES_PULLUP, 2, false);
 
-                Mem_write_data(Form_BiLevel.BiL_Ex_presenceInputEnable, 1, ADDR_PRESENCE_ENABLE, 2, false);
-                if (Form_BiLevel.BiL_Ex_presenceInputEnable == 1)
+                Mem_write_data(PresenceInputEnable, 1, ADDR_PRESENCE_ENABLE, 2, false);
+                if (PresenceInputEnable == 1)
                 {
                     Mem_write_data(Form_BiLevel.BiL_Ex_presenceInputType, 1, ADDR_PRESENCE_INPUT, 2, false);
                     Mem_write_data(Form_BiLevel.BiL_Ex_presenceInputRetrigEnable, 1, ADDR_PRESENCE_RETRIGGER, 2, false);
@@ -507,7 +518,9 @@ namespace TELVONO
 
         /// <summary>
         /// Selects bank 2 and reads the working mode into FormAttivo, then the PWM frequency, the
-        /// output current and the constant light: the connection dialog reads these on connect.
+        /// output current and the constant light, with the end of life that the last hours row of
+        /// the CL table holds (as a profile load takes it): the connection dialog reads these on
+        /// connect.
         /// </summary>
         internal void ReadParameters_ModeAndCurrent()
         {
@@ -517,6 +530,7 @@ namespace TELVONO
             currentStartSet = Convert.ToInt32(Mem_read_data(2, ADDR_OUTPUTCURRENT_START, 0, false));
             constatLightEnabled = Convert.ToInt32(Mem_read_data(1, ADDR_CONSTANTLIGHT_ENABLE, 0, false));
             currentMaxPer = Convert.ToInt32(Mem_read_data(1, ADDR_CONSTANTLIGHT_PERCENT, 0, false));
+            time_EndOfLife = Convert.ToInt32(Mem_read_data(1, ADDR_START_REDUCTION_PER - 1, 0, false));
         }
 
         /// <summary>
@@ -538,8 +552,10 @@ namespace TELVONO
                 Form_ThermalSet.termalStart = Convert.ToInt32(Mem_read_data(1, ADDR_THERMO_TEMP_START, 0, false));
                 Form_ThermalSet.termalOff = Convert.ToInt32(Mem_read_data(1, ADDR_THERMO_TEMP_OFF, 0, false));
 
-                Form_BiLevel.BiL_Ex_presenceInputEnable = Convert.ToInt32(Mem_read_data(1, ADDR_PRESENCE_ENABLE, 0, false));
-                if (Form_BiLevel.BiL_Ex_presenceInputEnable == 1)
+                int presenceEnable = Convert.ToInt32(Mem_read_data(1, ADDR_PRESENCE_ENABLE, 0, false));
+                if (FormAttivo == enumForms.FORM_MIDN) Form_Midnight.MdN_Ex_presenceInputEnable = presenceEnable;
+                else Form_BiLevel.BiL_Ex_presenceInputEnable = presenceEnable;
+                if (presenceEnable == 1)
                 {
                     Form_BiLevel.BiL_Ex_presenceInputType = Convert.ToInt32(Mem_read_data(1, ADDR_PRESENCE_INPUT, 0, false));
                     Form_BiLevel.BiL_Ex_presenceInputRetrigEnable = Convert.ToInt32(Mem_read_data(1, ADDR_PRESENCE_RETRIGGER, 0, false));

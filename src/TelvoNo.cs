@@ -132,8 +132,9 @@ namespace TELVONO
                     profile_str[i, 1] = profDoc_XMLnode.InnerText;
                 }
                 // Cleared so that text from an earlier load is not carried over; it is rebuilt
-                // from addresses 003 to 046.
-                driverTXT_str = "";
+                // from addresses 003 to 046, and stays null (no text to save) when the profile
+                // holds none.
+                driverTXT_str = null;
                 // cerco la strings della versione dei driver
                 for (i = 0; i < nodeListDATA.Count; i++)
                 {
@@ -494,11 +495,11 @@ namespace TELVONO
             }
 
             Cursor.Current = Cursors.WaitCursor;
+            // The document is built before the old file is deleted, so a failure keeps the file.
+            XmlDocument profDoc_XMLDocument = creaDocProfSettingsXML();
             if (File.Exists(filePath))
                 File.Delete(filePath);
 
-
-            XmlDocument profDoc_XMLDocument = creaDocProfSettingsXML();
             // codice per salvare
             // create an XmlWriterSettings object with the correct options
             XmlWriter filename_xmlwriter = null;

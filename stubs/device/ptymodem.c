@@ -1,6 +1,6 @@
 /*
  * ptymodem.c - LD_PRELOAD helper for the device stand-in (telvo-device.c beside it, a
- * stand-in for the programmer and LED driver following shared/PROTOCOL.md).
+ * stand-in for the programmer and LED driver, whose header states the line protocol).
  *
  * Why it exists: Mono's SerialPort.Open sets DTR and RTS with the modem-line ioctls
  * (TIOCMGET, then TIOCMSET; TIOCMBIS/TIOCMBIC for the same lines). A pseudo-terminal

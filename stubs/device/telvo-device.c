@@ -1,7 +1,7 @@
 /*
  * telvo-device.c - a stand-in for the serial "programmer" and the LED driver behind it
- * (a device), following shared/PROTOCOL.md, the contract between the program and this
- * stand-in. No real device exists on these machines.
+ * (a device). This comment is the contract between the program and this stand-in. No
+ * real device exists on these machines.
  *
  * It opens a pseudo-terminal in raw mode, links a path (default /tmp/ttyTELVO) to its
  * slave side, prints "ready LINK -> /dev/pts/N" and answers the program's lines there:
@@ -10,6 +10,13 @@
  * locked at start and after every hang-up (the program closing the port, seen as EIO or
  * POLLHUP on the master and, for a close followed at once by a reopen, through inotify);
  * the link stays, so the program can reconnect. Nothing is kept between runs.
+ *
+ * Registers: V (the last valNNN), bank B and pointer P. c273: B = V, P = 0; c257: P = V;
+ * c129 arms a write; c275 (c276: the same, with no report line) stores V at P in bank 2
+ * (0-2, the identity, read-only), or entry[V] = P in bank 70 (password: the driver
+ * unlocks when the four entries match) and 71 (new password, taken on entry 3 while
+ * unlocked), then P++; c197 reads the byte at P in bank 0 (the programmer: firmware
+ * version in bytes 0-1) or bank 2. While locked, bank 2 beyond byte 2 answers LOCKED.
  *
  * Usage: telvo-device [-l link] [-i identity, 4 hex digits] [-p password, 4 chars] [-v]
  * -v logs every line in and out on stderr. SIGTERM/SIGINT end it and remove the link.
@@ -35,7 +42,7 @@ enum { FW_MAJOR = 1, FW_MINOR = 2, CURRENT_MA = 350 };
 static unsigned char bank0[256];     /* the programmer: bytes 0,1 = firmware version */
 static unsigned char bank2[256];     /* the driver's settings memory */
 static char password[4], entry[4], newpw[4];
-static int locked = 1, V, B, P;      /* registers, see PROTOCOL.md */
+static int locked = 1, V, B, P;      /* registers, see the header */
 static int master = -1, ino = -1, verbose;
 static char line[256];
 static size_t len;
@@ -219,7 +226,7 @@ int main(int argc, char **argv)
         || strlen(pw) != 4)
         usage();
 
-    /* Power-up state: see PROTOCOL.md, "Bank 2 address map". */
+    /* Power-up state; the bank 2 addresses are TelvoNo's ADDR_* constants. */
     unsigned long id = strtoul(ident, NULL, 16);
     bank0[0] = FW_MAJOR;
     bank0[1] = FW_MINOR;

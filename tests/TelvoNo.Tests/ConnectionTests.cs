@@ -71,6 +71,32 @@ namespace TelvoNo.Tests
             }
         }
 
+        /// <summary>
+        /// A new driver's constant-light table is empty: its end of life is 0.
+        /// </summary>
+        [Fact]
+        public void ConstantLightCurveRightAfterConnecting()
+        {
+            using (Device device = new Device())
+            {
+                TELVONO.TelvoNo main = Ui.NewMain();
+                TELVONO.TelvoNo.time_EndOfLife = 30;
+                Assert.Empty(Ui.Connect(main, device.Port));
+                Assert.Equal(0, TELVONO.TelvoNo.time_EndOfLife);
+                Assert.Empty(ClickWith(main, "energySavingToolStripMenuItem",
+                    f =>
+                    {
+                        Ui.Get<CheckBox>(f, "checkBox_CL").Checked = true;
+                        Ui.Click(f, "button_changeCL");
+                        Ui.Click(f, "button_OK");
+                    },
+                    cl => Ui.Click(cl, "button_OK")));
+                Assert.Equal(1, TELVONO.TelvoNo.constatLightEnabled);
+                Assert.Equal(0, Convert.ToInt32(TELVONO.TelvoNo.dt_CL.Rows[19][0]));
+                Ui.Click(main, "button_close_COM");
+            }
+        }
+
         [Fact]
         public void FailedConnectionsLeaveThePortClosed()
         {

@@ -140,11 +140,16 @@ namespace TelvoNo.Tests
                 // B2, B1, A1, A2; B3 and A3 take the rest of each 540-minute half.
                 new[] { 210, 120, 210, 150, 240, 150 }.CopyTo(Form_Midnight.bars_time, 0);
                 Form_Midnight.MDN_soft_dimm = 5;
+                // The Midnight view's own presence input flag, with the shared presence values.
+                Form_Midnight.MdN_Ex_presenceInputEnable = 1;
+                Form_BiLevel.BiL_Ex_presenceInputTon = 1000;
                 SetAndRead(main, () =>
                 {
                     new[] { 50, 50, 50, 50, 50, 50 }.CopyTo(Form_Midnight.nightLevel, 0);
                     new[] { 180, 180, 180, 180, 180, 180 }.CopyTo(Form_Midnight.bars_time, 0);
                     Form_Midnight.MDN_soft_dimm = 0;
+                    Form_Midnight.MdN_Ex_presenceInputEnable = 0;
+                    Form_BiLevel.BiL_Ex_presenceInputTon = 0;
                 });
                 Ui.Pump(300);
                 Form_Midnight view = Ui.Get<Form_Midnight>(main, "fMidnight");
@@ -157,6 +162,9 @@ namespace TelvoNo.Tests
                 Assert.Equal("+06:30", Form_Midnight.dt_MDNTime.Rows[5][0]);
                 Assert.True(Ui.Get<RadioButton>(view, "radioButton_SoftDimm").Checked);
                 Assert.Equal(5, Ui.Get<NumericUpDown>(view, "numericUpDown_dimmTime").Value);
+                Assert.True(Ui.Get<CheckBox>(view, "checkBox_presenceEnable").Checked);
+                Assert.Equal(1000, Form_BiLevel.BiL_Ex_presenceInputTon);
+                Assert.Equal("MIDNIGHT", Ui.Text(main, "label_Wmode"));
             }
         }
 
@@ -189,6 +197,7 @@ namespace TelvoNo.Tests
                     Main.currentMaxSet = Main.currentStartSet = 350;
                     Main.constatLightEnabled = 0;
                     Main.currentMaxPer = 130;
+                    Main.time_EndOfLife = 30;
                     Ui.Call(main, "Create_CL_table");
                 });
                 Ui.Pump(300);
@@ -200,6 +209,8 @@ namespace TelvoNo.Tests
                     new[] { Main.currentMaxSet, Main.currentStartSet, Main.constatLightEnabled, Main.currentMaxPer });
                 Assert.Equal(Enumerable.Range(0, 20).Select(i => i * 5 + "/" + (100 + i)),
                     Main.dt_CL.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0]) + "/" + Convert.ToInt32(r[1])));
+                // The end of life is the last hours row, as a profile load takes it.
+                Assert.Equal(95, Main.time_EndOfLife);
                 Assert.Equal("300 mA", Ui.Text(main, "label_out_curr_set"));
                 Assert.Equal("YES", Ui.Text(main, "label_CL_en_set"));
             }

@@ -18,6 +18,26 @@ namespace TelvoNo.Tests
             return Ui.Get<double>(chart.Series[series].Points[point], "Y");
         }
 
+        /// <summary>
+        /// Saves a profile, then loads it into a fresh start once reset has put other values in
+        /// place. Returns the new main window.
+        /// </summary>
+        static Main SaveThenLoadAtStart(Main main, string pro, Action reset)
+        {
+            File.Delete(pro);
+            using (new Dialogs(Dialogs.File(pro)))
+                Ui.Click(main, "toolStripMenuItem_Prof_Save");
+            main = Ui.NewMain();
+            reset();
+            using (Dialogs dialogs = new Dialogs(Dialogs.File(pro)))
+            {
+                Ui.Click(main, "toolStripMenuItem_Prof_Load");
+                Assert.Equal(new[] { "Profile read correctly!" }, dialogs.Messages);
+            }
+            Ui.Pump(300);
+            return main;
+        }
+
         static Main MainWithModel(int product = 2)
         {
             Main main = Ui.NewMain();
@@ -184,13 +204,26 @@ namespace TelvoNo.Tests
             Ui.Click(main, "toolStripMenuItem_BiLevel");
             Form_BiLevel bilevel = Ui.Get<Form_BiLevel>(main, "fBilevel");
             Form_BiLevel.BiL_Ex_presenceInputRetrigEnable = 0;
-            using (new Dialogs(f => { Ui.Get<CheckBox>(f, "checkBox_retrigger_en").Checked = true; Ui.Click(f, "button_ok"); }))
+            // Ramp-up, fading and prolongation fading keep their tenths of a second.
+            Form_BiLevel.BiL_Ex_presenceInputTu = 653;
+            Form_BiLevel.BiL_Ex_presenceInputTf = 1234;
+            Form_BiLevel.BiL_Ex_presenceInputProlongFadingTime = 15;
+            decimal rampUpMs = 0;
+            using (new Dialogs(f =>
+            {
+                rampUpMs = Ui.Get<NumericUpDown>(f, "numericUpDown_RampUp_cent").Value;
+                Ui.Get<CheckBox>(f, "checkBox_retrigger_en").Checked = true;
+                Ui.Click(f, "button_ok");
+            }))
                 Ui.Get<CheckBox>(bilevel, "checkBox_PresenceInput").Checked = true;
             Assert.Equal(1, Form_BiLevel.BiL_Ex_presenceInputEnable);
             Assert.Equal(1, Form_BiLevel.BiL_Ex_presenceInputRetrigEnable);
+            Assert.Equal(300, rampUpMs);
+            Assert.Equal(new[] { 653, 1234, 15 }, new[] { Form_BiLevel.BiL_Ex_presenceInputTu, Form_BiLevel.BiL_Ex_presenceInputTf,
+                                                         Form_BiLevel.BiL_Ex_presenceInputProlongFadingTime });
 
             // A fading time changed before opens again: its limit stays 20 s.
-            Form_BiLevel.BiL_Ex_presenceInputTf = 1234;
+            Form_BiLevel.BiL_Ex_presenceInputTf = 2345;
             Ui.Click(main, "toolStripMenuItem_MidNight");
             Form_Midnight midnight = Ui.Get<Form_Midnight>(main, "fMidnight");
             using (new Dialogs(f => { Ui.Get<CheckBox>(f, "checkBox_retrigger_en").Checked = false; Ui.Click(f, "button_cancel"); }))
@@ -230,6 +263,8 @@ namespace TelvoNo.Tests
             using (dialogs)
                 Ui.Click(main, "energySavingToolStripMenuItem");
             Assert.Equal(1, Main.constatLightEnabled);
+            Ui.Pump(300);
+            Assert.Equal("YES", Ui.Text(main, "label_CL_en_set"));
             Assert.Equal(130.0, Convert.ToDouble(Main.dt_CL.Rows[19][1]));
             Assert.Equal(101.5, Convert.ToDouble(Main.dt_CL.Rows[0][1]));
             Assert.True(Main.currentStartSet < Main.currentMaxSet);
@@ -254,8 +289,6 @@ namespace TelvoNo.Tests
         [Fact]
         public void ProfileSaveThenLoadRestoresModelModeAndSettings()
         {
-            string pro = Path.Combine(Path.GetTempPath(), "telvono-test.pro");
-            File.Delete(pro);
             Main main = Ui.NewMain();
             using (Dialogs dialogs = new Dialogs())
             {
@@ -269,19 +302,13 @@ namespace TelvoNo.Tests
             Ui.Get<NumericUpDown>(view, "numericUpDown_Level").Value = 70;
             Ui.Get<RadioButton>(view, "radioButton_Trigger_1_10V").Checked = true;
             Main.prod_connected.pwmOutFreq = 3;
-            using (new Dialogs(Dialogs.File(pro)))
-                Ui.Click(main, "toolStripMenuItem_Prof_Save");
-
             // A fresh start with other values.
-            main = Ui.NewMain();
-            Form_BiLevel.BiL_level = 50;
-            Form_BiLevel.BiL_trigger = 0;
-            Main.prod_0200.pwmOutFreq = 0;
-            using (Dialogs dialogs = new Dialogs(Dialogs.File(pro)))
+            main = SaveThenLoadAtStart(main, Path.Combine(Path.GetTempPath(), "telvono-test.pro"), () =>
             {
-                Ui.Click(main, "toolStripMenuItem_Prof_Load");
-                Assert.Equal(new[] { "Profile read correctly!" }, dialogs.Messages);
-            }
+                Form_BiLevel.BiL_level = 50;
+                Form_BiLevel.BiL_trigger = 0;
+                Main.prod_0200.pwmOutFreq = 0;
+            });
             Assert.Equal("LED driver 0200", Ui.Text(main, "label_devModel"));
             Assert.Equal(Main.enumForms.FORM_BLEV, Main.FormAttivo);
             Assert.Equal(70, Form_BiLevel.BiL_level);
@@ -290,6 +317,62 @@ namespace TelvoNo.Tests
             Ui.Call(view, "Form_BiLevel_Activated", null, EventArgs.Empty);
             Assert.True(Ui.Get<RadioButton>(view, "radioButton_Trigger_1_10V").Checked);
             Assert.Equal(1, Form_BiLevel.BiL_trigger);
+        }
+
+        /// <summary>
+        /// A 1-10V profile loaded before the view was ever shown; then saved again over itself
+        /// and as a new file.
+        /// </summary>
+        [Fact]
+        public void ProfileLoadedAtStartShows1_10AndSavesAgain()
+        {
+            string pro = Path.Combine(Path.GetTempPath(), "telvono-test-1_10.pro");
+            string copy = Path.Combine(Path.GetTempPath(), "telvono-test-1_10-copy.pro");
+            File.Delete(copy);
+            Main main = MainWithModel();
+            Form_1_10 view = Ui.Get<Form_1_10>(main, "f1_10");
+            Ui.Get<TextBox>(view, "textBox_min").Text = "25";
+            Ui.Call(view, "textBox_min_Leave", null, EventArgs.Empty);
+            Ui.Get<RadioButton>(view, "radioButton_log").Checked = true;
+            main = SaveThenLoadAtStart(main, pro, () => { Form_1_10.min_1_10_value = 50; Form_1_10.min_1_10_curve = 0; });
+            view = Ui.Get<Form_1_10>(main, "f1_10");
+            Assert.Equal("25", Ui.Text(view, "textBox_min"));
+            Assert.True(Ui.Get<RadioButton>(view, "radioButton_log").Checked);
+
+            foreach (string path in new[] { pro, copy })
+            {
+                using (Dialogs dialogs = new Dialogs(Dialogs.File(path)))
+                {
+                    Ui.Click(main, "toolStripMenuItem_Prof_Save");
+                    Assert.Contains("Profile saved correctly!", dialogs.Messages);
+                }
+                Form_1_10.min_1_10_value = 50;
+                Form_1_10.min_1_10_curve = 0;
+                using (Dialogs dialogs = new Dialogs(Dialogs.File(path)))
+                {
+                    Ui.Click(main, "toolStripMenuItem_Prof_Load");
+                    Assert.Equal(new[] { "Profile read correctly!" }, dialogs.Messages);
+                }
+                Assert.Equal(new[] { 25, 1 }, new[] { Form_1_10.min_1_10_value, Form_1_10.min_1_10_curve });
+            }
+        }
+
+        [Fact]
+        public void MidnightProfileKeepsPresenceInput()
+        {
+            Main main = MainWithModel();
+            Ui.Click(main, "toolStripMenuItem_MidNight");
+            using (new Dialogs(f => Ui.Click(f, "button_ok")))
+                Ui.Get<CheckBox>(Ui.Get<Form_Midnight>(main, "fMidnight"), "checkBox_presenceEnable").Checked = true;
+            Form_BiLevel.BiL_Ex_presenceInputTon = 1000;
+            main = SaveThenLoadAtStart(main, Path.Combine(Path.GetTempPath(), "telvono-test-midnight.pro"), () =>
+            {
+                Form_Midnight.MdN_Ex_presenceInputEnable = 0;
+                Form_BiLevel.BiL_Ex_presenceInputTon = 0;
+            });
+            Assert.Equal(1, Form_Midnight.MdN_Ex_presenceInputEnable);
+            Assert.Equal(1000, Form_BiLevel.BiL_Ex_presenceInputTon);
+            Assert.True(Ui.Get<CheckBox>(Ui.Get<Form_Midnight>(main, "fMidnight"), "checkBox_presenceEnable").Checked);
         }
 
         [Fact]
