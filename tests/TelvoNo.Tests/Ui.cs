@@ -75,7 +75,8 @@ namespace TelvoNo.Tests
             TELVONO.TelvoNo.PasswordOK = false;
             TELVONO.TelvoNo.multidevProg = false;
             TELVONO.TelvoNo.programmerFwVer = "?";
-            Form_BiLevel.BiL_Ex_presenceInputEnable = 0;
+            Form_BiLevel.BiL_Ex_presenceInputEnable = Form_Midnight.MdN_Ex_presenceInputEnable = 0;
+            Form_1_10.min_1_10_value = Form_1_10.min_1_10_curve = 0;
             TELVONO.TelvoNo main = new TELVONO.TelvoNo();
             main.Show();
             Pump();

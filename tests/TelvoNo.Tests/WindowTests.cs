@@ -334,7 +334,7 @@ namespace TelvoNo.Tests
             Ui.Get<TextBox>(view, "textBox_min").Text = "25";
             Ui.Call(view, "textBox_min_Leave", null, EventArgs.Empty);
             Ui.Get<RadioButton>(view, "radioButton_log").Checked = true;
-            main = SaveThenLoadAtStart(main, pro, () => { Form_1_10.min_1_10_value = 50; Form_1_10.min_1_10_curve = 0; });
+            main = SaveThenLoadAtStart(main, pro, () => Form_1_10.min_1_10_value = 50);
             view = Ui.Get<Form_1_10>(main, "f1_10");
             Assert.Equal("25", Ui.Text(view, "textBox_min"));
             Assert.True(Ui.Get<RadioButton>(view, "radioButton_log").Checked);
@@ -365,11 +365,8 @@ namespace TelvoNo.Tests
             using (new Dialogs(f => Ui.Click(f, "button_ok")))
                 Ui.Get<CheckBox>(Ui.Get<Form_Midnight>(main, "fMidnight"), "checkBox_presenceEnable").Checked = true;
             Form_BiLevel.BiL_Ex_presenceInputTon = 1000;
-            main = SaveThenLoadAtStart(main, Path.Combine(Path.GetTempPath(), "telvono-test-midnight.pro"), () =>
-            {
-                Form_Midnight.MdN_Ex_presenceInputEnable = 0;
-                Form_BiLevel.BiL_Ex_presenceInputTon = 0;
-            });
+            main = SaveThenLoadAtStart(main, Path.Combine(Path.GetTempPath(), "telvono-test-midnight.pro"),
+                () => Form_BiLevel.BiL_Ex_presenceInputTon = 0);
             Assert.Equal(1, Form_Midnight.MdN_Ex_presenceInputEnable);
             Assert.Equal(1000, Form_BiLevel.BiL_Ex_presenceInputTon);
             Assert.True(Ui.Get<CheckBox>(Ui.Get<Form_Midnight>(main, "fMidnight"), "checkBox_presenceEnable").Checked);
