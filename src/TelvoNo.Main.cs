@@ -130,6 +130,11 @@ namespace TELVONO
         private static int PresenceInputEnable
         {
             get { return FormAttivo == enumForms.FORM_MIDN ? Form_Midnight.MdN_Ex_presenceInputEnable : Form_BiLevel.BiL_Ex_presenceInputEnable; }
+            set
+            {
+                if (FormAttivo == enumForms.FORM_MIDN) Form_Midnight.MdN_Ex_presenceInputEnable = value;
+                else Form_BiLevel.BiL_Ex_presenceInputEnable = value;
+            }
         }
 
         private enumForms LastFormAttivo = enumForms.NESSUNO;
@@ -552,10 +557,8 @@ namespace TELVONO
                 Form_ThermalSet.termalStart = Convert.ToInt32(Mem_read_data(1, ADDR_THERMO_TEMP_START, 0, false));
                 Form_ThermalSet.termalOff = Convert.ToInt32(Mem_read_data(1, ADDR_THERMO_TEMP_OFF, 0, false));
 
-                int presenceEnable = Convert.ToInt32(Mem_read_data(1, ADDR_PRESENCE_ENABLE, 0, false));
-                if (FormAttivo == enumForms.FORM_MIDN) Form_Midnight.MdN_Ex_presenceInputEnable = presenceEnable;
-                else Form_BiLevel.BiL_Ex_presenceInputEnable = presenceEnable;
-                if (presenceEnable == 1)
+                PresenceInputEnable = Convert.ToInt32(Mem_read_data(1, ADDR_PRESENCE_ENABLE, 0, false));
+                if (PresenceInputEnable == 1)
                 {
                     Form_BiLevel.BiL_Ex_presenceInputType = Convert.ToInt32(Mem_read_data(1, ADDR_PRESENCE_INPUT, 0, false));
                     Form_BiLevel.BiL_Ex_presenceInputRetrigEnable = Convert.ToInt32(Mem_read_data(1, ADDR_PRESENCE_RETRIGGER, 0, false));
