@@ -183,6 +183,7 @@ namespace TELVONO
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Form_1_10";
             this.Activated += new System.EventHandler(this.Form_1_10_Activated);
+            this.VisibleChanged += new System.EventHandler(this.Form_1_10_Activated);
             this.Load += new System.EventHandler(this.Form_1_10_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form_1_10_Paint);
             ((System.ComponentModel.ISupportInitialize)(this.chart_1_10)).EndInit();

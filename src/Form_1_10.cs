@@ -159,6 +159,9 @@ namespace TELVONO
                     // 100 - min). With min 10: x=0 gives 11, x=50 gives about 19.5, x=100 gives
                     // 100.
                     logaritmic = min_1_10_value + Math.Pow(10, Math.Log10(MAX_PERCENT - min_1_10_value) * linear / 100);
+                    // At min 100 the log of 0 is minus infinity, and times x = 0 it gives NaN: the
+                    // curve is flat at 100 then.
+                    if (double.IsNaN(logaritmic)) logaritmic = MAX_PERCENT;
 
                     light_curve.Points.AddXY(linear, logaritmic);
                 }
@@ -225,8 +228,11 @@ namespace TELVONO
 
     private void Form_1_10_Paint(object sender, PaintEventArgs e)
         {
-            // Each repaint reloads the floor and stored settings and redraws the chart.
-            Form_1_10_Activated(null, null);
+            // A repaint reloads the floor and the stored settings only when the device floor has
+            // changed, as the BiLevel view does, so a minimum typed and not yet confirmed stays.
+            // Showing the view again reloads them through VisibleChanged.
+            if (range_min_1_10_value != (int)(TelvoNo.prod_connected.deviceMinCurrentPhy_per * TelvoNo.fattoreMaxCurrent))
+                Form_1_10_Activated(null, null);
         }
     }
 }

@@ -593,6 +593,7 @@ namespace TELVONO
             Form_PresenceInput contatori_BiL = new Form_PresenceInput();
             contatori_BiL.FormClosed += new FormClosedEventHandler(fBiL_advanced_Closed);
             contatori_BiL.ShowDialog(this);
+            contatori_BiL.Dispose();
         }
 
         private void fBiL_advanced_Closed(object sender, EventArgs e)

@@ -71,8 +71,9 @@ namespace TELVONO
             chart_CL.ChartAreas[0].BackSecondaryColor = Color.Blue;
             chart_CL.ChartAreas[0].AxisX.Interval = 1;
             chart_CL.ChartAreas[0].AxisX.Minimum = 0;
-            // The X axis counts thousands of hours across the 20 points.
-            chart_CL.ChartAreas[0].AxisX.Maximum = 20;
+            // The X axis counts thousands of hours up to the end of life (20 to 200), and at least
+            // 20 for a driver that holds no end of life yet.
+            chart_CL.ChartAreas[0].AxisX.Maximum = Math.Max(20, Time_EndOfLife_tmp);
             chart_CL.ChartAreas[0].AxisY.Interval = 5;
             chart_CL.ChartAreas[0].AxisY.Minimum = 100;
             chart_CL.ChartAreas[0].AxisY.Maximum = currentMax_Per_tmp;
@@ -169,29 +170,40 @@ namespace TELVONO
             openFileDialog1.Title = "Select a file";
             if (openFileDialog1.ShowDialog() == DialogResult.OK) file_name = openFileDialog1.FileName;
             if (file_name == string.Empty) return;
-            string[] lines = System.IO.File.ReadAllLines(file_name);
-
-            /* test header */
-            row = lines[0].Split(';');
-            rows = row.GetLength(0);
-            row = lines[20].Split(';');
-            maxP = Convert.ToDouble(row[1]);
-            if (maxP > 130)
+            // A file that can't be read, or is short or malformed, is reported and the dialog
+            // stays open.
+            try
             {
-                MessageBox.Show("CL % exceed " + 130.ToString() + "%", "File error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                string[] lines = System.IO.File.ReadAllLines(file_name);
+
+                /* test header */
+                row = lines[0].Split(';');
+                rows = row.GetLength(0);
+                row = lines[20].Split(';');
+                maxP = Convert.ToDouble(row[1]);
+                if (maxP > 130)
+                {
+                    MessageBox.Show("CL % exceed " + 130.ToString() + "%", "File error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
+                /* import file */
+                for (int n = 0; n < TelvoNo.dt_CL.Rows.Count; n++)
+                {
+                    row = lines[n+1].Split(';');
+                    dt_CL_tmp.Rows[n][0] = row[0];
+                    dt_CL_tmp.Rows[n][1] = row[1];
+                }
+                // The end of life is taken from the time of the last point.
+                Time_EndOfLife_tmp = Convert.ToInt32(dt_CL_tmp.Rows[19][0]);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "File error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-
-            /* import file */
-            for (int n = 0; n < TelvoNo.dt_CL.Rows.Count; n++)
-            {
-                row = lines[n+1].Split(';');
-                dt_CL_tmp.Rows[n][0] = row[0];
-                dt_CL_tmp.Rows[n][1] = row[1];
-            }
-            // The end of life is taken from the time of the last point.
-            Time_EndOfLife_tmp = Convert.ToInt32(dt_CL_tmp.Rows[19][0]);
             currentMax_Per_tmp = (int) maxP;
+            chart_CL.ChartAreas[0].AxisX.Maximum = Math.Max(20, Time_EndOfLife_tmp);
             chart_CL.ChartAreas[0].AxisY.Maximum = currentMax_Per_tmp;
             chart_CL.DataBind();
             label_EndOfLife.Text = Time_EndOfLife_tmp.ToString();

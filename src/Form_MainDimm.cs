@@ -152,7 +152,10 @@ namespace TELVONO
 
 
                 // The stored settings overwrite what the controls hold, including a value reset
-                // just above.
+                // just above. A stored minimum below the device floor is raised to it first, as
+                // the BiLevel and Midnight views raise their levels: TrackBar.Value throws below
+                // Minimum.
+                if (mainDimm_PercentMin < range_min_MAINDIMM_value) mainDimm_PercentMin = range_min_MAINDIMM_value;
                 trackBar_LighMin.Value = mainDimm_PercentMin;
                 trackBar_LighMax.Value = mainDimm_PercentMax;
                 trackBar_VacMin.Value = mainDimm_VacMin;
@@ -178,6 +181,8 @@ namespace TELVONO
                     trackBar_LighMin.Minimum = range_min_MAINDIMM_value;
                     trackBar_LighMin.Value = range_min_MAINDIMM_value;
                     textBox_LightMin.Text = range_min_MAINDIMM_value.ToString();
+                    // The stored setting follows the controls, so the chart and Set use it too.
+                    mainDimm_PercentMin = range_min_MAINDIMM_value;
                     UpdateChartLight();
                 }
 
@@ -272,14 +277,14 @@ namespace TELVONO
             }
 
         /// <summary>
-        /// Only the minimum-light box is handled here. The other boxes redraw through their own
-        /// Leave and KeyDown handlers.
+        /// Only the minimum-light box is handled here: its Leave handler stores the typed value
+        /// and redraws. The other boxes redraw through their own Leave and KeyDown handlers.
         /// </summary>
         private void Form_MainDimm_Deactivate(object sender, System.EventArgs e)
         {
                 if (textBox_LightMin.Focused)
                 {
-                    UpdateChartLight();
+                    textBox_LightMin_Leave(sender, e);
                 }
             }
 

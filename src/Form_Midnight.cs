@@ -234,13 +234,14 @@ namespace TELVONO
             // Times in the file are hours from midnight. Time_2 and Time_4 give B1 and A1
             // directly. Time_1 and Time_5 are cumulative, so B2 and A2 come by difference, and B3
             // and A3 take the rest of each 540-minute half. The defaults -6, -3, 3, 6 give 180
-            // minutes for every interval.
-            bars_time[2] = Convert.ToInt32(Math.Abs(textBox_Table_Time_2.Value)) * 60;
-            bars_time[1] = Convert.ToInt32(Math.Abs(textBox_Table_Time_1.Value)) * 60 - bars_time[2];
+            // minutes for every interval. Hours are turned into minutes before rounding, as the
+            // time handlers do, so -2.5 gives 150 minutes.
+            bars_time[2] = Convert.ToInt32(Math.Abs(textBox_Table_Time_2.Value) * 60);
+            bars_time[1] = Convert.ToInt32(Math.Abs(textBox_Table_Time_1.Value) * 60) - bars_time[2];
             bars_time[0] = 540 - bars_time[1] - bars_time[2];
 
-            bars_time[3] = Convert.ToInt32(textBox_Table_Time_4.Value) * 60;
-            bars_time[4] = Convert.ToInt32(textBox_Table_Time_5.Value) * 60 - bars_time[3];
+            bars_time[3] = Convert.ToInt32(textBox_Table_Time_4.Value * 60);
+            bars_time[4] = Convert.ToInt32(textBox_Table_Time_5.Value * 60) - bars_time[3];
             bars_time[5] = 540 - bars_time[3] - bars_time[4];
 
             line = textLine[MDN_TABLE_START];
@@ -299,7 +300,8 @@ namespace TELVONO
         private void Form_Midnight_Activated(object sender, EventArgs e)
         {
             // loadForm stops the four time handlers from recomputing bars_time while their boxes
-            // are refilled from it. It also stops the presence checkbox from opening its dialog.
+            // are refilled from it. It also stops the presence checkbox from opening its dialog,
+            // and the ramp box from storing the 3 it shows for "no ramp".
             loadForm = true;
 
             this.BackColor = Color.White;
@@ -932,8 +934,9 @@ namespace TELVONO
 
         private void numericUpDown_dimmTime_ValueChanged(Object sender, EventArgs e)
         {
-            // The box range of 1 to 60 keeps this value nonzero.
-            MDN_soft_dimm = Convert.ToInt16(numericUpDown_dimmTime.Value);
+            // The box range of 1 to 60 keeps this value nonzero. While Activated refills the
+            // boxes (loadForm), the 3 it shows for "no ramp" is not stored.
+            if (!loadForm) MDN_soft_dimm = Convert.ToInt16(numericUpDown_dimmTime.Value);
         }//fine metodo numericUpDown_dimmTime_ValueChanged
 
         /// <summary>
@@ -1354,6 +1357,7 @@ namespace TELVONO
             fp.FormClosed += new FormClosedEventHandler(fMdN_advanced_Closed);
 
             fp.ShowDialog(this);
+            fp.Dispose();
         }//fine metodo button_presenceInput_Click
 
         private void fMdN_advanced_Closed(Object sender, EventArgs e)

@@ -66,7 +66,7 @@ namespace TELVONO
             trackBar_maxCurrent.Maximum = (int)currentMax_tmp; //value in mA
 
             // 378
-            float perc = ((float)TelvoNo.prod_connected.deviceMinCurrent / (float)TelvoNo.currentMax);
+            float perc = ((float)TelvoNo.prod_connected.deviceMinCurrent / (float)currentMax_tmp);
 
             // The slider shrinks by the share of the range below the minimum. With min 70 and max
             // 700, perc is 0.1 and the height is 378 - 37 = 341.

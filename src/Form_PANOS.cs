@@ -288,11 +288,12 @@ namespace TELVONO
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 i = trackBar_iout.Maximum;
             }
-            else if (i < trackBar_iout.Minimum)
+            else if (i < IOUT_min)
             {
+                // The model floor, not the track bar's minimum, which is 0 after activation.
                 MessageBox.Show("Current out of range!", "Error",
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
-                i = trackBar_iout.Minimum;
+                i = IOUT_min;
             }
 
             textBox_iout.Text = i.ToString();
@@ -572,8 +573,10 @@ namespace TELVONO
                 label1.Enabled = false;
                 trackBar_iout.Enabled = false;
                 // Resistor mode stores 0 as "no software setpoint". UpdateChartCurrent and
-                // Form_PANOS_Activated read 0 that way.
+                // Form_PANOS_Activated read 0 that way. The minimum goes back to 0 first, as
+                // there, since a model change raised it to the model floor.
                 IOUT_set = 0;
+                trackBar_iout.Minimum = 0;
                 trackBar_iout.Value = IOUT_set;
                 textBox_iout.Text = IOUT_set.ToString();
             }

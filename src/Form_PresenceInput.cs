@@ -226,6 +226,8 @@ namespace TELVONO
             radioButton_input_AC_control.Checked = false;
             radioButton_input_AC_control.Enabled = false;
             checkBox_prolongation.Checked = false;
+            // Kept off below too, where the stored flag would tick the box again.
+            presenceInputProlongEn = 0;
 
             label_reductionPer1.Text = "MdN level";
             label_reductionPer2.Text = "MdN level";
@@ -459,7 +461,7 @@ namespace TELVONO
               y1=y2;
               x2=x1+chartSeriePresence_Ts1;                   
               y2=y1;
-              G.DrawLine(serie_PresencePen, new Point(x1,y1), new Point(x2,y2));
+              G.DrawLine(Ts1_Pen, new Point(x1,y1), new Point(x2,y2));
               G.DrawString("Ts", chartFont, chartBrush, new Point(x2 - chartSeriePresence_Ts1 / 2, panel_Chart.Size.Height - CHART_SERIE_PRESENCE_Y - CHART_SERIE_PRESENCE_HIGHT - CHART_DIMENSION_OFFSET - CHART_DIMENSION_LENGHT1), chartStringFormat);
 
               x1=x2;                   

@@ -229,6 +229,7 @@ namespace TELVONO
                     // set fix value
                     chart_thermo.Enabled = true;
 
+                    comboBox_NTC_standard.SelectedIndex = 0;
                     termalStart_tmp = T_START_DEF_0;
                     termalOff_tmp = T_OFF_DEF_0;
                     // Standard types use fixed preset temperatures and hide the light-min box. The
@@ -260,6 +261,7 @@ namespace TELVONO
                     chart_thermo.Enabled = true;
                     radioButton_NTC_standard.Checked = true;
 
+                    comboBox_NTC_standard.SelectedIndex = 1;
                     termalStart_tmp = T_START_DEF_1;
                     termalOff_tmp = T_OFF_DEF_1;
                     groupBox_LightMin.Visible = false;
@@ -286,6 +288,7 @@ namespace TELVONO
                     chart_thermo.Enabled = true;
                     radioButton_NTC_standard.Checked = true;
 
+                    comboBox_NTC_standard.SelectedIndex = 2;
                     termalStart_tmp = T_START_DEF_2;
                     termalOff_tmp = T_OFF_DEF_2;
                     termalLightMin_tmp = range_min_Termal_value;
@@ -311,6 +314,7 @@ namespace TELVONO
                     chart_thermo.Enabled = true;
                     radioButton_NTC_standard.Checked = true;
 
+                    comboBox_NTC_standard.SelectedIndex = 3;
                     termalStart_tmp = T_START_DEF_3;
                     termalOff_tmp = T_OFF_DEF_3;
                     termalLightMin_tmp = range_min_Termal_value;
@@ -336,6 +340,7 @@ namespace TELVONO
                     chart_thermo.Enabled = true;
                     radioButton_NTC_standard.Checked = true;
 
+                    comboBox_NTC_standard.SelectedIndex = 4;
                     termalStart_tmp = T_START_DEF_4;
                     termalOff_tmp = T_OFF_DEF_4;
                     termalLightMin_tmp = range_min_Termal_value;
@@ -362,10 +367,15 @@ namespace TELVONO
                     chart_thermo.Enabled = true;
                     radioButton_NTC_custom.Checked = true;
 
-                    // Custom starts from whatever the trackbars show, which is the last preset or
-                    // custom temperatures, not stored defaults.
+                    // Custom starts from whatever the trackbars show, which is the last preset,
+                    // custom or disabled temperatures, not stored defaults. The boxes and labels
+                    // show the same.
                     termalStart_tmp = trackBar_tLEDstart.Value;
                     termalOff_tmp = trackBar_tLEDoff.Value;
+                    textBox_tLEDstart.Text = termalStart_tmp.ToString ();
+                    textBox_tLEDoff.Text = termalOff_tmp.ToString ();
+                    label_tLEDstart.Text = termalStart_tmp.ToString ();
+                    label_tLEDoff.Text = termalOff_tmp.ToString ();
                     textBox_LightMin.Text = termalLightMin_tmp.ToString ();
                     trackBar_LightMin.Value = termalLightMin_tmp;
 

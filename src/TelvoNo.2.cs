@@ -307,7 +307,8 @@ namespace TELVONO
                 node13.AppendChild(node);
 
                 // Each timing value is split into two bytes. The low-byte addresses here (140,
-                // 142, 144, 147) are literals, not computed from the named high-byte constants.
+                // 142, 144, 147, 149) are literals, not computed from the named high-byte
+                // constants; the prolongation fading time's follows its own.
                 timeNibbleString = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputTu);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = ADDR_PRESENCE_RAMPUP_TIME.ToString("000");
@@ -397,7 +398,7 @@ namespace TELVONO
                 node.InnerText = numberOfProgramRows.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("ADDR");
-                node.InnerText = ADDR_PRESENCE_PROLOG_FADING_TIME.ToString("000");
+                node.InnerText = (149).ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
                 numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
@@ -413,7 +414,7 @@ namespace TELVONO
                 node.InnerText = numberOfProgramRows.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("ADDR");
-                node.InnerText = ADDR_1_10_MIN.ToString("000");
+                node.InnerText = (ADDR_PRESENCE_PROLOG_FADING_TIME + 1).ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
                 numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);

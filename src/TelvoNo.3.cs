@@ -477,10 +477,14 @@ namespace TELVONO
         private void backgroundWorker_WriteCL_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // e.Cancelled reflects e.Cancel set in CAA_Write_Data. The device is reset only after
-            // a complete write.
+            // a complete write: an exception in the worker (e.Error) is shown instead.
             if (e.Cancelled)
             {
                 MessageBox.Show("Write aborted!", "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             else
@@ -630,12 +634,17 @@ namespace TELVONO
 
         private void backgroundWorker_ReadCL_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Labels are updated only after a complete read. A cancelled read leaves the rows
-            // filled so far in dt_CL.
+            // Labels are updated only after a complete read. A cancelled or failed read (an
+            // exception in the worker, e.Error) leaves the rows filled so far in dt_CL.
             if (e.Cancelled)
             {
                 Cursor = Cursors.Default;
                 MessageBox.Show("Read aborted!", "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else if (e.Error != null)
+            {
+                Cursor = Cursors.Default;
+                MessageBox.Show(e.Error.Message, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             else
@@ -702,9 +711,9 @@ namespace TELVONO
                         return;
                     }
 
-                    // The log string accumulates across rows, and the whole of it is passed with
-                    // every progress report.
-                    textBox_data_in_string += dataRx;
+                    // Each progress report passes this row's reply, which the log appends, as the
+                    // write worker does.
+                    textBox_data_in_string = dataRx;
 
                     dataRx = dataRx.Substring(7, 2);
                     // The hex byte is stored in the table as a decimal string.
@@ -750,7 +759,7 @@ namespace TELVONO
                         return;
                     }
 
-                    textBox_data_in_string += dataRx;
+                    textBox_data_in_string = dataRx;
 
                     dataRx = dataRx.Substring(7, 2);
                     addr_Rx = int.Parse(dataRx, System.Globalization.NumberStyles.HexNumber);
@@ -910,6 +919,10 @@ namespace TELVONO
                     case enumForms.FORM_DALI:
                         toolStripMenuItem_DALI.PerformClick();
                         label_Wmode.Text = "DALI";
+                        break;
+                    case enumForms.FORM_PANOS:
+                        toolStripMenuItem_PANOS.PerformClick();
+                        label_Wmode.Text = "PANOS";
                         break;
                     default:
                         Cursor = Cursors.Default;

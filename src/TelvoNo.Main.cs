@@ -57,7 +57,8 @@ namespace TELVONO
         internal const int ADDR_PRESENCE_PROLONG_ENABLE = 145;
         internal const int ADDR_PRESENCE_PROLONG_TIME = 146;
         internal const int ADDR_PRESENCE_PROLONG_LEVEL = 148;
-        internal const int ADDR_PRESENCE_PROLOG_FADING_TIME = 149;
+        // Two bytes of its own after the Midnight block: at 149 its low byte was ADDR_1_10_MIN.
+        internal const int ADDR_PRESENCE_PROLOG_FADING_TIME = 177;
         internal const int ADDR_1_10_MIN = 150;
         internal const int ADDR_1_10_CURVE = 151;
         internal const int ADDR_BIL_VAL = 152;
@@ -358,8 +359,7 @@ namespace TELVONO
         {
             if (check_com_port_main() == false) return;
 
-            // The view's own settings go last: the presence prolongation fading time's low byte
-            // shares address 150 with ADDR_1_10_MIN.
+            // The view's own settings go after the common ones.
             WriteParameters_Common();
             switch (FormAttivo)
             {

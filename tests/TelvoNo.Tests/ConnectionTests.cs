@@ -60,6 +60,7 @@ namespace TelvoNo.Tests
                 Assert.Contains("Programmer firmware: 1.2", info);
                 Assert.True(Ui.Get<SerialPort>(main, "serialPort1").IsOpen);
 
+                Ui.Call(main, "Mem_write_data", 7, 1, 47, 2, true);
                 Ui.Click(main, "button_close_COM");
                 AssertClosed(main);
                 Assert.Equal("-", Ui.Text(main, "label_Wmode"));
@@ -68,6 +69,13 @@ namespace TelvoNo.Tests
                 Assert.True(Ui.Get<Button>(main, "button_open_COM").Enabled);
                 Assert.True(Ui.Get<Button>(main, "button_unconnMode").Enabled);
                 Assert.False(Ui.Get<Button>(main, "button_close_COM").Enabled);
+
+                // A driver in PANOS mode opens the PANOS view.
+                Assert.Empty(Ui.Connect(main, device.Port));
+                Assert.Equal("CONNECTED", Ui.Text(main, "label_COMStatus"));
+                Assert.Equal("PANOS", Ui.Text(main, "label_Wmode"));
+                Assert.True(Ui.Get<Form_PANOS>(main, "fPanos").Visible);
+                Ui.Click(main, "button_close_COM");
             }
         }
 

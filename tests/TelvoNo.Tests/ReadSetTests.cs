@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using TELVONO;
@@ -46,8 +47,8 @@ namespace TelvoNo.Tests
         }
 
         /// <summary>
-        /// With the presence input on, the minimum must survive the prolongation fading time,
-        /// whose low byte shares address 150 with it.
+        /// With the presence input on, the minimum and the prolongation fading time both come
+        /// back.
         /// </summary>
         [Fact]
         public void OneToTenVolts_WithThermalPwmAndPresenceInputOn()
@@ -70,6 +71,7 @@ namespace TelvoNo.Tests
                 {
                     Form_1_10.min_1_10_value = 60;
                     Form_1_10.min_1_10_curve = 0;
+                    Form_BiLevel.BiL_Ex_presenceInputProlongFadingTime = 0;
                     Form_ThermalSet.termalType = Form_ThermalSet.termalLightMin = Form_ThermalSet.resLEDstart = 0;
                     Form_ThermalSet.resLEDoff = Form_ThermalSet.termalStart = Form_ThermalSet.termalOff = 0;
                     Main.prod_connected.pwmOutFreq = 0;
@@ -78,6 +80,7 @@ namespace TelvoNo.Tests
                 Form_1_10 view = Ui.Get<Form_1_10>(main, "f1_10");
                 Assert.Equal("35", Ui.Text(view, "textBox_min"));
                 Assert.True(Ui.Get<RadioButton>(view, "radioButton_log").Checked);
+                Assert.Equal(20, Form_BiLevel.BiL_Ex_presenceInputProlongFadingTime);
                 Assert.Equal(new[] { 6, 25, 40000, 12345, 85, 95 },
                     new[] { Form_ThermalSet.termalType, Form_ThermalSet.termalLightMin, Form_ThermalSet.resLEDstart,
                             Form_ThermalSet.resLEDoff, Form_ThermalSet.termalStart, Form_ThermalSet.termalOff });
@@ -264,6 +267,35 @@ namespace TelvoNo.Tests
                         Assert.True(Ui.Get<Button>(main, "button_setMode").Enabled);
                         Assert.False(Ui.Get<Button>(main, "button_stop").Enabled);
                     }
+            }
+        }
+
+        /// <summary>
+        /// A worker that fails is not reported complete: a table cell that holds no number on
+        /// Set, a locked driver's reply on Read.
+        /// </summary>
+        [Fact]
+        public void FailedWriteAndReadAreNotReportedComplete()
+        {
+            using (Device device = new Device())
+            {
+                Main main = Connected(device);
+                Main.dt_CL.Rows[0][0] = DBNull.Value;
+                foreach (string[] job in new[] { new[] { "button_setMode", "Write complete!" }, new[] { "button_readMode", "Read complete!" } })
+                    using (Dialogs dialogs = new Dialogs())
+                    {
+                        Ui.Click(main, job[0]);
+                        Ui.WaitFor(() => Ui.Get<Button>(main, "button_readMode").Enabled);
+                        Ui.Pump(300);
+                        Assert.NotEmpty(dialogs.Messages);
+                        Assert.DoesNotContain(job[1], dialogs.Messages);
+                        Assert.False(Ui.Get<Button>(main, "button_stop").Enabled);
+                        // Closing and reopening the port hangs up: the driver is locked for Read.
+                        SerialPort port = Ui.Get<SerialPort>(main, "serialPort1");
+                        port.Close();
+                        port.Open();
+                    }
+                Ui.Call(main, "Create_CL_table");
             }
         }
 

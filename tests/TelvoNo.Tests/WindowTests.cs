@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using TELVONO;
@@ -74,7 +75,10 @@ namespace TelvoNo.Tests
             Form_1_10 view = Ui.Get<Form_1_10>(main, "f1_10");
             Chart chart = Ui.Get<Chart>(view, "chart_1_10");
 
+            // A repaint before Enter or Leave keeps the typed minimum.
             Ui.Get<TextBox>(view, "textBox_min").Text = "40";
+            view.Refresh();
+            Assert.Equal("40", Ui.Text(view, "textBox_min"));
             Ui.Call(view, "textBox_min_Leave", null, EventArgs.Empty);
             Assert.Equal(40, Form_1_10.min_1_10_value);
             Assert.Equal(40, Main.settingsBank[150]);
@@ -84,6 +88,11 @@ namespace TelvoNo.Tests
             Assert.Equal(1, Form_1_10.min_1_10_curve);
             Assert.Equal(1, Main.settingsBank[151]);
             Assert.True(PointY(chart, "Light curve", 50) < 50);
+
+            // A minimum of 100 gives a flat logarithmic curve.
+            Ui.Get<TextBox>(view, "textBox_min").Text = "100";
+            Ui.Call(view, "textBox_min_Leave", null, EventArgs.Empty);
+            Assert.Equal(100, PointY(chart, "Light curve", 0));
         }
 
         [Fact]
@@ -120,6 +129,24 @@ namespace TelvoNo.Tests
             Ui.Get<NumericUpDown>(view, "textBox_Table_Time_2").Value = -2;
             Assert.Equal(new[] { 180, 240, 120 }, new[] { Form_Midnight.bars_time[0], Form_Midnight.bars_time[1], Form_Midnight.bars_time[2] });
             Assert.Equal(60, Ui.Get<int[]>(view, "bars_width")[2]);
+
+            // Hard dimming stays when the view is shown again.
+            Ui.Get<NumericUpDown>(view, "numericUpDown_dimmTime").Value = 5;
+            Ui.Get<RadioButton>(view, "radioButton_HardDimm").Checked = true;
+            Ui.Click(main, "toolStripMenuItem_1_10");
+            Ui.Click(main, "toolStripMenuItem_MidNight");
+            Assert.Equal(0, Form_Midnight.MDN_soft_dimm);
+            Assert.True(Ui.Get<RadioButton>(view, "radioButton_HardDimm").Checked);
+
+            // Half-hour boundaries in the settings file keep their 30 minutes.
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "telvono-test-set")).FullName;
+            File.WriteAllLines(Path.Combine(dir, "Default.set"), File.ReadAllLines("Default.set").Take(28)
+                .Concat(new[] { "-9;100", "-6.5;100", "-2.5;50", "0;50", "2.5;30", "6.5;30" }));
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try { new Form_Midnight().Dispose(); }
+            finally { Environment.CurrentDirectory = cwd; }
+            Assert.Equal(new[] { 150, 240, 150, 150, 240, 150 }, Form_Midnight.bars_time);
         }
 
         [Fact]
@@ -137,6 +164,18 @@ namespace TelvoNo.Tests
             // Flat at the minimum light up to VacMin, 150 V + 120 V * 40 / 100 = 198 V.
             Assert.Equal(Form_MainDimm.mainDimm_PercentMin, PointY(chart, "Light curve", 40));
             Assert.Equal("150VAC", chart.Series["Light curve"].Points[0].AxisLabel);
+
+            // A device floor above the stored minimum of 30: the view shown again, then repainted
+            // with a higher floor, stores and draws the floor.
+            Ui.Click(main, "toolStripMenuItem_1_10");
+            Main.fattoreMaxCurrent = 4;
+            Ui.Click(main, "toolStripMenuItem_mainDimm");
+            Assert.Equal(new[] { "40", "40" }, new[] { Ui.Text(view, "textBox_LightMin"), Form_MainDimm.mainDimm_PercentMin.ToString() });
+            Main.fattoreMaxCurrent = 5;
+            view.Refresh();
+            Main.fattoreMaxCurrent = 1;
+            Assert.Equal(50, Form_MainDimm.mainDimm_PercentMin);
+            Assert.Equal(50, PointY(chart, "Light curve", 0));
         }
 
         [Fact]
@@ -164,8 +203,22 @@ namespace TelvoNo.Tests
             // The chosen model is kept when the view is activated again.
             Ui.Get<RadioButton>(panos, "radioButton_panos_35").Checked = true;
             Assert.Equal(Form_PANOS.PANOS_MODEL_35, Form_PANOS.panosModel);
+            // Current by resistor after the model change; back by software.
+            Ui.Get<RadioButton>(panos, "radioButton_bySW").Checked = true;
+            Ui.Get<RadioButton>(panos, "radioButton_byRes").Checked = true;
+            Assert.Equal(0, Form_PANOS.IOUT_set);
             Ui.Call(panos, "Form_PANOS_Activated", null, EventArgs.Empty);
             Assert.True(Ui.Get<RadioButton>(panos, "radioButton_panos_35").Checked);
+
+            // A typed current below the model's 250 mA is refused.
+            Ui.Get<RadioButton>(panos, "radioButton_bySW").Checked = true;
+            Ui.Get<TextBox>(panos, "textBox_iout").Text = "50";
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Ui.Call(panos, "textBox_iout_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Assert.Equal(new[] { "Current out of range!" }, dialogs.Messages);
+            }
+            Assert.Equal(250, Form_PANOS.IOUT_set);
 
             Ui.Click(main, "toolStripMenuItem_1_10");
             Assert.False(panos.Visible);
@@ -195,6 +248,28 @@ namespace TelvoNo.Tests
             using (new Dialogs(f => { Ui.Get<RadioButton>(f, "radioButton_NTC_custom").Checked = true; Ui.Click(f, "button_OK"); }))
                 Ui.Click(main, "nTCSettingsToolStripMenuItem");
             Assert.NotEqual(type, Form_ThermalSet.termalType);
+
+            // Custom after disabled shows the temperatures it keeps.
+            Form_ThermalSet.termalType = 6;
+            Form_ThermalSet.termalStart = 60;
+            Form_ThermalSet.termalOff = 80;
+            string[] shown = null;
+            using (new Dialogs(f =>
+            {
+                Ui.Get<RadioButton>(f, "radioButton_NTC_disabled").Checked = true;
+                Ui.Get<RadioButton>(f, "radioButton_NTC_custom").Checked = true;
+                shown = new[] { Ui.Text(f, "textBox_tLEDstart"), Ui.Text(f, "textBox_tLEDoff") };
+                Ui.Click(f, "button_OK");
+            }))
+                Ui.Click(main, "nTCSettingsToolStripMenuItem");
+            Assert.Equal(new[] { Form_ThermalSet.termalStart.ToString(), Form_ThermalSet.termalOff.ToString() }, shown);
+
+            // A committed standard type shows its preset in the list.
+            Form_ThermalSet.termalType = 4;
+            int preset = -1;
+            using (new Dialogs(f => { preset = Ui.Get<ComboBox>(f, "comboBox_NTC_standard").SelectedIndex; Ui.Click(f, "button_CANCEL"); }))
+                Ui.Click(main, "nTCSettingsToolStripMenuItem");
+            Assert.Equal(3, preset);
         }
 
         [Fact]
@@ -222,14 +297,23 @@ namespace TelvoNo.Tests
             Assert.Equal(new[] { 653, 1234, 15 }, new[] { Form_BiLevel.BiL_Ex_presenceInputTu, Form_BiLevel.BiL_Ex_presenceInputTf,
                                                          Form_BiLevel.BiL_Ex_presenceInputProlongFadingTime });
 
-            // A fading time changed before opens again: its limit stays 20 s.
+            // A fading time changed before opens again: its limit stays 20 s. Midnight keeps the
+            // prolongation off.
             Form_BiLevel.BiL_Ex_presenceInputTf = 2345;
+            Form_BiLevel.BiL_Ex_presenceInputProlongEn = 1;
             Ui.Click(main, "toolStripMenuItem_MidNight");
             Form_Midnight midnight = Ui.Get<Form_Midnight>(main, "fMidnight");
-            using (new Dialogs(f => { Ui.Get<CheckBox>(f, "checkBox_retrigger_en").Checked = false; Ui.Click(f, "button_cancel"); }))
+            bool prolongation = true;
+            using (new Dialogs(f =>
+            {
+                prolongation = Ui.Get<CheckBox>(f, "checkBox_prolongation").Checked;
+                Ui.Get<CheckBox>(f, "checkBox_retrigger_en").Checked = false;
+                Ui.Click(f, "button_cancel");
+            }))
                 Ui.Get<CheckBox>(midnight, "checkBox_presenceEnable").Checked = true;
             Assert.Equal(1, Form_Midnight.MdN_Ex_presenceInputEnable);
             Assert.Equal(1, Form_BiLevel.BiL_Ex_presenceInputRetrigEnable);
+            Assert.False(prolongation);
         }
 
         [Fact]
@@ -237,6 +321,7 @@ namespace TelvoNo.Tests
         {
             Main main = MainWithModel();
             string clt = Path.Combine(Path.GetTempPath(), "telvono-test.clt");
+            string short_clt = Path.Combine(Path.GetTempPath(), "telvono-test-short.clt");
             File.Delete(clt);
 
             // Unticking CL and cancelling leaves the table whole.
@@ -244,6 +329,7 @@ namespace TelvoNo.Tests
                 Ui.Click(main, "energySavingToolStripMenuItem");
             Assert.Equal(2, Main.dt_CL.Columns.Count);
 
+            double axisX = 0;
             Dialogs dialogs = new Dialogs(
                 f =>
                 {
@@ -253,15 +339,25 @@ namespace TelvoNo.Tests
                 },
                 cl =>
                 {
+                    // The X axis reaches the end of life, 30 after choosing a model.
+                    axisX = Ui.Get<Chart>(cl, "chart_CL").ChartAreas[0].AxisX.Maximum;
                     Ui.Click(cl, "button_CL_write");
                     Ui.Click(cl, "button_CL_reset");
+                    Ui.Click(cl, "button_CL_readTab");
                     Ui.Click(cl, "button_CL_readTab");
                     Ui.Click(cl, "button_OK");
                 },
                 Dialogs.File(clt),
+                Dialogs.File(short_clt),
                 Dialogs.File(clt));
+            File.WriteAllText(short_clt, "Time (Hrs*1000);%");
             using (dialogs)
+            {
                 Ui.Click(main, "energySavingToolStripMenuItem");
+                // A short file is reported, and the table then read from the good one.
+                Assert.Single(dialogs.Messages, m => m.Contains("outside the bounds"));
+            }
+            Assert.Equal(30, axisX);
             Assert.Equal(1, Main.constatLightEnabled);
             Ui.Pump(300);
             Assert.Equal("YES", Ui.Text(main, "label_CL_en_set"));
@@ -334,8 +430,12 @@ namespace TelvoNo.Tests
             Ui.Get<TextBox>(view, "textBox_min").Text = "25";
             Ui.Call(view, "textBox_min_Leave", null, EventArgs.Empty);
             Ui.Get<RadioButton>(view, "radioButton_log").Checked = true;
-            main = SaveThenLoadAtStart(main, pro, () => Form_1_10.min_1_10_value = 50);
+            // The presence input's prolongation fading time is saved apart from the minimum.
+            Form_BiLevel.BiL_Ex_presenceInputEnable = 1;
+            Form_BiLevel.BiL_Ex_presenceInputProlongFadingTime = 20;
+            main = SaveThenLoadAtStart(main, pro, () => Form_1_10.min_1_10_value = Form_BiLevel.BiL_Ex_presenceInputProlongFadingTime = 50);
             view = Ui.Get<Form_1_10>(main, "f1_10");
+            Assert.Equal(20, Form_BiLevel.BiL_Ex_presenceInputProlongFadingTime);
             Assert.Equal("25", Ui.Text(view, "textBox_min"));
             Assert.True(Ui.Get<RadioButton>(view, "radioButton_log").Checked);
 
