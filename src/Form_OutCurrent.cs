@@ -408,6 +408,7 @@ namespace TELVONO
             // The dialog is modal. fCL_Closed runs before ShowDialog returns and reloads values
             // from the public statics.
             fCL.ShowDialog(this);
+            fCL.Dispose();
         }
 
         private void fCL_Closed(object sender, EventArgs e)
