@@ -453,7 +453,7 @@ namespace TELVONO
 
                 // Integer arithmetic truncates. For example, 350 mA at 15 % gives 5250 / 100 = 52
                 // mA.
-                int minCurrent = (int)((int)prod_connected.deviceMaxCurrent*(int)prod_connected.deviceMinCurrentPhy_per / 100);
+                int minCurrent = prod_connected.deviceMaxCurrent*prod_connected.deviceMinCurrentPhy_per / 100;
                 label_minCurrent.Text = minCurrent.ToString() + "mA";
 
                 // Opens the 1-10V view as the starting mode for the selected model.
@@ -463,7 +463,7 @@ namespace TELVONO
 
         private void backgroundWorker_WriteCL_DoWork(object sender, DoWorkEventArgs e)
         {
-            CAA_Write_Data(e);
+            CL_Write_Data(e);
         }
 
         private void backgroundWorker_WriteCL_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -476,7 +476,7 @@ namespace TELVONO
 
         private void backgroundWorker_WriteCL_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // e.Cancelled reflects e.Cancel set in CAA_Write_Data. The device is reset only after
+            // e.Cancelled reflects e.Cancel set in CL_Write_Data. The device is reset only after
             // a complete write: an exception in the worker (e.Error) is shown instead.
             if (e.Cancelled)
             {
@@ -513,12 +513,12 @@ namespace TELVONO
         /// from ADDR_START_REDUCTION_HRS and column 1 from ADDR_START_REDUCTION_PER. UI updates go
         /// only through ReportProgress.
         /// </summary>
-        private void CAA_Write_Data(DoWorkEventArgs e)
+        private void CL_Write_Data(DoWorkEventArgs e)
         {
-            string addrRx_str = "";
+            string addrTx_str = "";
             int i;
-            int data_iii;
-            string data_iii_str;
+            int data_row;
+            string data_row_str;
             int addr_offset = 0;
 
             //'set myADD/hours' 
@@ -528,18 +528,18 @@ namespace TELVONO
             Comm_write_data("c273" + System.Environment.NewLine);
 
             //****************************************************
-            addrRx_str = addr_offset.ToString("000");               //HH:MM (hh address)
+            addrTx_str = addr_offset.ToString("000");               //HH:MM (hh address)
             // The start address is sent once per pass. The rows then follow as bare val/c275
             // writes in row order.
-            Comm_write_data("val" + addrRx_str + System.Environment.NewLine);
+            Comm_write_data("val" + addrTx_str + System.Environment.NewLine);
             Comm_write_data("c257" + System.Environment.NewLine);
             Comm_write_data("c129" + System.Environment.NewLine);
 
             for (i = 0; i < CL_TABLE_LENGTH; i++)
             {
-                data_iii = Convert.ToInt32(dt_CL.Rows[i].ItemArray[0]);
-                data_iii_str = data_iii.ToString("000");
-                Comm_write_data("val" + data_iii_str + System.Environment.NewLine);
+                data_row = Convert.ToInt32(dt_CL.Rows[i].ItemArray[0]);
+                data_row_str = data_row.ToString("000");
+                Comm_write_data("val" + data_row_str + System.Environment.NewLine);
 
                 Comm_write_data("c275" + System.Environment.NewLine);
 
@@ -579,17 +579,17 @@ namespace TELVONO
             addr_offset = ADDR_START_REDUCTION_PER;
 
             //****************************************************
-            addrRx_str = addr_offset.ToString("000");
-            Comm_write_data("val" + addrRx_str + System.Environment.NewLine);
+            addrTx_str = addr_offset.ToString("000");
+            Comm_write_data("val" + addrTx_str + System.Environment.NewLine);
 
             Comm_write_data("c257" + System.Environment.NewLine);
             Comm_write_data("c129" + System.Environment.NewLine);
 
             for (i = 0; i < CL_TABLE_LENGTH; i++)
             {
-                data_iii = Convert.ToInt32(dt_CL.Rows[i].ItemArray[1]);
-                data_iii_str = data_iii.ToString("000");
-                Comm_write_data("val" + data_iii_str + System.Environment.NewLine);
+                data_row = Convert.ToInt32(dt_CL.Rows[i].ItemArray[1]);
+                data_row_str = data_row.ToString("000");
+                Comm_write_data("val" + data_row_str + System.Environment.NewLine);
 
                 Comm_write_data("c275" + System.Environment.NewLine);
 
@@ -621,7 +621,7 @@ namespace TELVONO
 
         private void backgroundWorker_ReadCL_DoWork(object sender, DoWorkEventArgs e)
         {
-            CAA_Read_Data(e);
+            CL_Read_Data(e);
         }
 
         private void backgroundWorker_ReadCL_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -681,10 +681,10 @@ namespace TELVONO
         /// up to ADDR_START_REDUCTION_PER-1 fill column 0, and addresses from
         /// ADDR_START_REDUCTION_PER through 104 fill column 1.
         /// </summary>
-        private void CAA_Read_Data(DoWorkEventArgs e)
+        private void CL_Read_Data(DoWorkEventArgs e)
         {
             string dataRx ;
-            int addr_Rx;
+            int byte_Rx;
             string addrRx_str ;
             int i;
 
@@ -717,9 +717,9 @@ namespace TELVONO
 
                     dataRx = dataRx.Substring(7, 2);
                     // The hex byte is stored in the table as a decimal string.
-                    addr_Rx = int.Parse(dataRx, System.Globalization.NumberStyles.HexNumber);
+                    byte_Rx = int.Parse(dataRx, System.Globalization.NumberStyles.HexNumber);
                     
-                    dataRx = addr_Rx.ToString();
+                    dataRx = byte_Rx.ToString();
                     // The row index is the offset from the pass's start address, so row 0 is the
                     // first address read.
                     dt_CL.Rows[i - ADDR_START_REDUCTION_HRS][0] = dataRx;
@@ -762,9 +762,9 @@ namespace TELVONO
                     textBox_data_in_string = dataRx;
 
                     dataRx = dataRx.Substring(7, 2);
-                    addr_Rx = int.Parse(dataRx, System.Globalization.NumberStyles.HexNumber);
+                    byte_Rx = int.Parse(dataRx, System.Globalization.NumberStyles.HexNumber);
 
-                    dataRx = addr_Rx.ToString();
+                    dataRx = byte_Rx.ToString();
 
                     dt_CL.Rows[i - ADDR_START_REDUCTION_PER][1] = dataRx;
 
@@ -871,10 +871,10 @@ namespace TELVONO
         {
             // From now on the timer keeps the "To set" labels in step with what the dialog sets.
             timer_UpdateTextNewSettings.Start();
-            Form_OutCurrent formEssh = new Form_OutCurrent();
-            formEssh.ShowDialog(this);
+            Form_OutCurrent formEnergySaving = new Form_OutCurrent();
+            formEnergySaving.ShowDialog(this);
             // Disposed here, as in passwordToolStripMenuItem1_Click.
-            formEssh.Dispose();
+            formEnergySaving.Dispose();
         }
 
         private void prifilesToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -946,7 +946,7 @@ namespace TELVONO
 
                 label_Wmode2.Text = label_Wmode.Text;
 
-                int minCurrent = (int)((int)prod_connected.deviceMaxCurrent * (int)prod_connected.deviceMinCurrentPhy_per / 100);
+                int minCurrent = prod_connected.deviceMaxCurrent * prod_connected.deviceMinCurrentPhy_per / 100;
                 label_minCurrent.Text = minCurrent.ToString() + "mA";
 
                 button_unconnMode.Enabled = false;

@@ -77,7 +77,6 @@ namespace TELVONO
         /// Rows of the constant-light table (one byte each at ADDR_START_REDUCTION_HRS).
         /// </summary>
         private const int CL_TABLE_LENGTH = 20;
-        private const int DEFAULT_CURRENT_MAX_PER = 130;
         #endregion
 
         #region "Products"

@@ -17,12 +17,11 @@ namespace TELVONO
         /// </summary>
         private XmlDocument creaDocProfSettingsXML()
         {
-            // Scratch integer reused for every converted value and every parsed byte; its name
-            // says nothing about what it holds at a given point.
-            int numberOfProgramRows;
+            // Scratch integer reused for every converted value and every parsed byte.
+            int dataValue;
             // Holds the current 16-bit value as four hex digits: the first two are the high byte,
             // the last two the low byte.
-            string timeNibbleString;
+            string dataHex;
             XmlDocument doc = new XmlDocument();
 
             XmlElement root = doc.CreateElement("DEVparameters");
@@ -186,22 +185,22 @@ namespace TELVONO
                         // The split holds for 0..65535, e.g. 300 -> "012C" -> high 1, low 44 ->
                         // "001", "044". Above 0xFFFF, or below zero, X4 yields more than four
                         // digits and the two substrings no longer pick out the high and low byte.
-                        timeNibbleString = string.Format("{0:X4}", Form_Midnight.bars_time[i]);
+                        dataHex = string.Format("{0:X4}", Form_Midnight.bars_time[i]);
 
                         node = doc.CreateElement("ADDR");
                         node.InnerText = (ADDR_MIDN_TIMES + (i - 1) * 2).ToString("000");
                         node13.AppendChild(node);
                         node = doc.CreateElement("DATA");
-                        numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                        node.InnerText = numberOfProgramRows.ToString("000");
+                        dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                        node.InnerText = dataValue.ToString("000");
                         node13.AppendChild(node);
 
                         node = doc.CreateElement("ADDR");
                         node.InnerText = (ADDR_MIDN_TIMES + (i - 1) * 2 + 1).ToString("000");
                         node13.AppendChild(node);
                         node = doc.CreateElement("DATA");
-                        numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                        node.InnerText = numberOfProgramRows.ToString("000");
+                        dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                        node.InnerText = dataValue.ToString("000");
                         node13.AppendChild(node);
                     }
 
@@ -222,38 +221,38 @@ namespace TELVONO
                 case enumForms.FORM_MAINDIMM:
                     // Same two-byte split. The high byte goes to ADDR_MAINDIMM_VAC_MIN and the low
                     // byte to the literal address 157.
-                    timeNibbleString = string.Format("{0:X4}", Form_MainDimm.mainDimm_VacMin);
+                    dataHex = string.Format("{0:X4}", Form_MainDimm.mainDimm_VacMin);
                     node = doc.CreateElement("ADDR");
                     node.InnerText = ADDR_MAINDIMM_VAC_MIN.ToString("000");
                     node13.AppendChild(node);
                     node = doc.CreateElement("DATA");
-                    numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                    node.InnerText = numberOfProgramRows.ToString("000");
+                    dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                    node.InnerText = dataValue.ToString("000");
                     node13.AppendChild(node);
                     node = doc.CreateElement("ADDR");
                     node.InnerText = (157).ToString("000");
                     node13.AppendChild(node);
                     node = doc.CreateElement("DATA");
-                    numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                    node.InnerText = numberOfProgramRows.ToString("000");
+                    dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                    node.InnerText = dataValue.ToString("000");
                     node13.AppendChild(node);
 
                     // The high byte goes to ADDR_MAINDIMM_VAC_MAX and the low byte to the literal
                     // address 159.
-                    timeNibbleString = string.Format("{0:X4}", Form_MainDimm.mainDimm_VacMax);
+                    dataHex = string.Format("{0:X4}", Form_MainDimm.mainDimm_VacMax);
                     node = doc.CreateElement("ADDR");
                     node.InnerText = ADDR_MAINDIMM_VAC_MAX.ToString("000");
                     node13.AppendChild(node);
                     node = doc.CreateElement("DATA");
-                    numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                    node.InnerText = numberOfProgramRows.ToString("000");
+                    dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                    node.InnerText = dataValue.ToString("000");
                     node13.AppendChild(node);
                     node = doc.CreateElement("ADDR");
                     node.InnerText = (159).ToString("000");
                     node13.AppendChild(node);
                     node = doc.CreateElement("DATA");
-                    numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                    node.InnerText = numberOfProgramRows.ToString("000");
+                    dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                    node.InnerText = dataValue.ToString("000");
                     node13.AppendChild(node);
 
                     node = doc.CreateElement("ADDR");
@@ -309,116 +308,116 @@ namespace TELVONO
                 // Each timing value is split into two bytes. The low-byte addresses here (140,
                 // 142, 144, 147, 149) are literals, not computed from the named high-byte
                 // constants; the prolongation fading time's follows its own.
-                timeNibbleString = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputTu);
+                dataHex = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputTu);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = ADDR_PRESENCE_RAMPUP_TIME.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = (140).ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
 
-                timeNibbleString = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputTon);
+                dataHex = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputTon);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = ADDR_PRESENCE_TIME_VALUE.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = (142).ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
 
-                timeNibbleString = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputTf);
+                dataHex = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputTf);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = ADDR_PRESENCE_FADING_TIME.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = (144).ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
 
-                timeNibbleString = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputProlongEn);
+                dataHex = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputProlongEn);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = ADDR_PRESENCE_PROLONG_ENABLE.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = (ADDR_PRESENCE_PROLONG_TIME).ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
 
-                timeNibbleString = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputProlongTp);
+                dataHex = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputProlongTp);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = (ADDR_PRESENCE_PROLONG_TIME).ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = (147).ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
 
-                timeNibbleString = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputProlongLevel);
+                dataHex = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputProlongLevel);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = ADDR_PRESENCE_PROLONG_LEVEL.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = (149).ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
 
-                timeNibbleString = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputProlongFadingTime);
+                dataHex = string.Format("{0:X4}", Form_BiLevel.BiL_Ex_presenceInputProlongFadingTime);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = ADDR_PRESENCE_PROLOG_FADING_TIME.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = (ADDR_PRESENCE_PROLOG_FADING_TIME + 1).ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
             }
 
@@ -430,43 +429,41 @@ namespace TELVONO
             node.InnerText = prod_connected.deviceMinCurrentPhy_per.ToString("000");
             node13.AppendChild(node);
 
-            // The physical maximum is converted to int and split into two bytes: high at
+            // The physical maximum is split into two bytes: high at
             // ADDR_OUTPUTCURRENT_MAX_PHYSICAL, low at the literal 51. E.g. 1050 -> "041A" ->
             // "004", "026".
-            numberOfProgramRows = Convert.ToInt32(prod_connected.deviceMaxCurrent);
-            timeNibbleString = string.Format("{0:X4}", numberOfProgramRows);
+            dataHex = string.Format("{0:X4}", prod_connected.deviceMaxCurrent);
             node = doc.CreateElement("ADDR");
             node.InnerText = ADDR_OUTPUTCURRENT_MAX_PHYSICAL.ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("DATA");
-            numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-            node.InnerText = numberOfProgramRows.ToString("000");
+            dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+            node.InnerText = dataValue.ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("ADDR");
             node.InnerText = (51).ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("DATA");
-            numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-            node.InnerText = numberOfProgramRows.ToString("000");
+            dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+            node.InnerText = dataValue.ToString("000");
             node13.AppendChild(node);
 
             // The configured maximum uses the same two-byte layout: high at
             // ADDR_OUTPUTCURRENT_MAX, low at the literal 61.
-            numberOfProgramRows = Convert.ToInt32(currentMaxSet);
-            timeNibbleString = string.Format("{0:X4}", numberOfProgramRows);
+            dataHex = string.Format("{0:X4}", currentMaxSet);
             node = doc.CreateElement("ADDR");
             node.InnerText = ADDR_OUTPUTCURRENT_MAX.ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("DATA");
-            numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-            node.InnerText = numberOfProgramRows.ToString("000");
+            dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+            node.InnerText = dataValue.ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("ADDR");
             node.InnerText = (61).ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("DATA");
-            numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-            node.InnerText = numberOfProgramRows.ToString("000");
+            dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+            node.InnerText = dataValue.ToString("000");
             node13.AppendChild(node);
 
             // The enable flag is always written. The constant light data below is written only
@@ -482,21 +479,20 @@ namespace TELVONO
             {
                 // Start current as two bytes: high at ADDR_OUTPUTCURRENT_START, low at the literal
                 // 63.
-                numberOfProgramRows = Convert.ToInt32(currentStartSet);
-                timeNibbleString = string.Format("{0:X4}", numberOfProgramRows);
+                dataHex = string.Format("{0:X4}", currentStartSet);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = ADDR_OUTPUTCURRENT_START.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("ADDR");
                 node.InnerText = (63).ToString("000");
                 node13.AppendChild(node);
                 node = doc.CreateElement("DATA");
-                numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                node.InnerText = numberOfProgramRows.ToString("000");
+                dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                node.InnerText = dataValue.ToString("000");
                 node13.AppendChild(node);
 
                 node = doc.CreateElement("ADDR");
@@ -516,8 +512,8 @@ namespace TELVONO
                     node.InnerText = (i).ToString("000");
                     node13.AppendChild(node);
                     node = doc.CreateElement("DATA");
-                    numberOfProgramRows = Convert.ToInt32(dt_CL.Rows[i - ADDR_START_REDUCTION_HRS][0]);
-                    node.InnerText = numberOfProgramRows.ToString("000");
+                    dataValue = Convert.ToInt32(dt_CL.Rows[i - ADDR_START_REDUCTION_HRS][0]);
+                    node.InnerText = dataValue.ToString("000");
                     node13.AppendChild(node);
                 }
 
@@ -530,21 +526,21 @@ namespace TELVONO
                     // The cell text is parsed with the current culture, scaled by 10 and truncated
                     // toward zero. E.g. 87.5 -> 875 -> "036B" -> "003", "107". With 87.56 the
                     // second decimal is dropped and the result is still 875.
-                    numberOfProgramRows = (int)(Double.Parse(dt_CL.Rows[i][1].ToString(), NumberStyles.Float) * 10);
-                    timeNibbleString = string.Format("{0:X4}", numberOfProgramRows);
+                    dataValue = (int)(Double.Parse(dt_CL.Rows[i][1].ToString(), NumberStyles.Float) * 10);
+                    dataHex = string.Format("{0:X4}", dataValue);
                     node = doc.CreateElement("ADDR");
                     node.InnerText = (ADDR_START_REDUCTION_PER + (i * 2)).ToString("000");
                     node13.AppendChild(node);
                     node = doc.CreateElement("DATA");
-                    numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-                    node.InnerText = numberOfProgramRows.ToString("000");
+                    dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+                    node.InnerText = dataValue.ToString("000");
                     node13.AppendChild(node);
                     node = doc.CreateElement("ADDR");
                     node.InnerText = ((ADDR_START_REDUCTION_PER + (i * 2)) + 1).ToString("000");
                     node13.AppendChild(node);
                     node = doc.CreateElement("DATA");
-                    numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-                    node.InnerText = numberOfProgramRows.ToString("000");
+                    dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+                    node.InnerText = dataValue.ToString("000");
                     node13.AppendChild(node);
                 }
             }
@@ -565,36 +561,36 @@ namespace TELVONO
             node13.AppendChild(node);
 
             // resLEDstart as two bytes: high at ADDR_THERMO_RES_START, low at the literal 128.
-            timeNibbleString = string.Format("{0:X4}", Form_ThermalSet.resLEDstart);
+            dataHex = string.Format("{0:X4}", Form_ThermalSet.resLEDstart);
             node = doc.CreateElement("ADDR");
             node.InnerText = ADDR_THERMO_RES_START.ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("DATA");
-            numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-            node.InnerText = numberOfProgramRows.ToString("000");
+            dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+            node.InnerText = dataValue.ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("ADDR");
             node.InnerText = (128).ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("DATA");
-            numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-            node.InnerText = numberOfProgramRows.ToString("000");
+            dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+            node.InnerText = dataValue.ToString("000");
             node13.AppendChild(node);
 
-            timeNibbleString = string.Format("{0:X4}", Form_ThermalSet.resLEDoff);
+            dataHex = string.Format("{0:X4}", Form_ThermalSet.resLEDoff);
             node = doc.CreateElement("ADDR");
             node.InnerText = ADDR_THERMO_RES_OFF.ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("DATA");
-            numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-            node.InnerText = numberOfProgramRows.ToString("000");
+            dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+            node.InnerText = dataValue.ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("ADDR");
-            node.InnerText = DEFAULT_CURRENT_MAX_PER.ToString("000");
+            node.InnerText = (ADDR_THERMO_RES_OFF + 1).ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("DATA");
-            numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-            node.InnerText = numberOfProgramRows.ToString("000");
+            dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+            node.InnerText = dataValue.ToString("000");
             node13.AppendChild(node);
 
             node = doc.CreateElement("ADDR");
@@ -612,20 +608,20 @@ namespace TELVONO
             node13.AppendChild(node);
 
             // NTC pull-up as two bytes: high at ADDR_THERMO_RES_PULLUP, low at the literal 134.
-            timeNibbleString = string.Format("{0:X4}", prod_connected.ntc_pullup);
+            dataHex = string.Format("{0:X4}", prod_connected.ntc_pullup);
             node = doc.CreateElement("ADDR");
             node.InnerText = ADDR_THERMO_RES_PULLUP.ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("DATA");
-            numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(0, 2), NumberStyles.AllowHexSpecifier);
-            node.InnerText = numberOfProgramRows.ToString("000");
+            dataValue = Int32.Parse(dataHex.Substring(0, 2), NumberStyles.AllowHexSpecifier);
+            node.InnerText = dataValue.ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("ADDR");
             node.InnerText = (134).ToString("000");
             node13.AppendChild(node);
             node = doc.CreateElement("DATA");
-            numberOfProgramRows = Int32.Parse(timeNibbleString.Substring(2, 2), NumberStyles.AllowHexSpecifier);
-            node.InnerText = numberOfProgramRows.ToString("000");
+            dataValue = Int32.Parse(dataHex.Substring(2, 2), NumberStyles.AllowHexSpecifier);
+            node.InnerText = dataValue.ToString("000");
             node13.AppendChild(node);
 
             // The document is returned without being saved or sent; the caller decides where it

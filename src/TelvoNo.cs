@@ -167,7 +167,7 @@ namespace TELVONO
                     {
                         // ToString("000") pads the address, so j = 0 matches "003" and j = 43
                         // matches "046".
-                        if (nodeListADDR.Item(i).InnerText == ((int)(3 + j)).ToString("000"))
+                        if (nodeListADDR.Item(i).InnerText == (3 + j).ToString("000"))
                         {
                             driverTXT_str = driverTXT_str + Convert.ToChar(Convert.ToInt32(nodeListDATA.Item(i).InnerText));
                         }
