@@ -102,7 +102,7 @@ namespace TELVONO
             BiL_chart_XY.Visible = false;
             BiLChartPosition = new Point(BiL_chart_XY.Location.X, BiL_chart_XY.Location.Y);
             // 3 px per percent plus 50: 100 × 3 + 50 = 350 px.
-            BiLChartHeight = BIL_TON_EXT * 3 + 50;
+            BiLChartHeight = 100 * 3 + 50;
 
             // BiLChartHeight and the chart position must be set before this. The ValueChanged
             // raised by UpDownValueSet has already built rectangles with height 0 at origin (0,
@@ -110,7 +110,7 @@ namespace TELVONO
             InitializeRectangleBiL();
             // 100 − 40 = 60 goes into the box, and the ValueChanged this raises rewrites
             // nightLevel and slot 152 from it.
-            numericUpDown_Level.Value = BIL_TON_EXT - nightLevel[INTERVAL_LIGHT];
+            numericUpDown_Level.Value = 100 - nightLevel[1];
             numericUpDown_dimmTime.Value = Convert.ToDecimal(BIL_MODE_DIM_SOFT);
 
             BiL_level = BIL_LEVEL_DEF;
@@ -122,10 +122,10 @@ namespace TELVONO
             // Shared bank slots are 152 for the level, 153 for the mode, 58 for the ramp time in
             // seconds (0 for no ramp) and 154 for the level source. The handlers below write the
             // same slots.
-            TelvoNo.settingsBank[152] = BiL_level;
-            TelvoNo.settingsBank[153] = BiL_mode;
-            TelvoNo.settingsBank[58]  = BiL_softDim;
-            TelvoNo.settingsBank[154]  = BiL_source;
+            TelvoNo.settingsBank[TelvoNo.ADDR_BIL_VAL] = BiL_level;
+            TelvoNo.settingsBank[TelvoNo.ADDR_BIL_MODE] = BiL_mode;
+            TelvoNo.settingsBank[TelvoNo.ADDR_SOFT_DIM]  = BiL_softDim;
+            TelvoNo.settingsBank[TelvoNo.ADDR_BIL_SOURCE]  = BiL_source;
 
             BiL_Ex_presenceInputTs          = BIL_TS_EXT;
             BiL_Ex_presenceInputTon         = BIL_TON_EXT;
@@ -164,8 +164,8 @@ namespace TELVONO
             {
                 radioButton_RedBiL.Checked = true;
                 radioButton_RedBiLN.Checked = false;
-                nightLevel[INTERVAL_DARK] = 0;
-                nightLevel[INTERVAL_LIGHT] = BIL_TON_EXT - BiL_level;
+                nightLevel[0] = 0;
+                nightLevel[1] = 100 - BiL_level;
             }
             else if (BiL_mode == BIL_MODE_BILEVEL_N)
             {
@@ -173,8 +173,8 @@ namespace TELVONO
                 // loses the check, then finds it and moves the chart and the level controls.
                 radioButton_RedBiLN.Checked = true;
                 radioButton_RedBiL.Checked = false;
-                nightLevel[INTERVAL_DARK] = BIL_TON_EXT - BiL_level;
-                nightLevel[INTERVAL_LIGHT] = 0;
+                nightLevel[0] = 100 - BiL_level;
+                nightLevel[1] = 0;
             }
 
             if (BiL_Ex_presenceInputEnable == 1)
@@ -195,7 +195,7 @@ namespace TELVONO
             ChangeRectangleBiL();
             Invalidate();
 
-            if (BiL_source == 0)
+            if (BiL_source == BIL_SOURCE_MEM)
             {
                 radioButton_Programmed.Checked = true;
                 radioButton_IN1_10.Checked = false;
@@ -205,7 +205,7 @@ namespace TELVONO
                 radioButton_Programmed.Checked = false;
                 radioButton_IN1_10.Checked = true;
             }
-            if (BiL_trigger == 0)
+            if (BiL_trigger == BIL_TRIGGER_50HZ)
             {
                 radioButton_Trigger_50Hz.Checked = true;
                
@@ -228,7 +228,7 @@ namespace TELVONO
                 // Gives the pixel height of the dark top part as 350 × nightLevel / 100 with
                 // integer division. Level 50 gives 175 px, level 10 gives 315 px, and nightLevel
                 // 33 (level 67) gives 115, since 11550 / 100 is truncated.
-                barNightLevel[j] = (BiLChartHeight * nightLevel[j] / BIL_TON_EXT);
+                barNightLevel[j] = (BiLChartHeight * nightLevel[j] / 100);
                 bar_start = 0;
                 // The bars sit side by side: bar j starts at the sum of the earlier widths, so bar
                 // 1 starts 270 px to the right.
@@ -273,20 +273,20 @@ namespace TELVONO
         private void DrawChartBiL(PaintEventArgs e)
         {
             string etichetta = "IN Signal not present -> ";
-            float[] relpos1, relpos2;
+            float[] relativeIntensities, relativePositions;
 
             // The blend starts in the dark colour at the top edge of the lit part, reaches the
             // full light colour at 20% of its height and stays solid below.
-            relpos1 = new float[] { 0.0f, 1.0f, 1.0f };
-            relpos2 = new float[] { 0.0f, 0.2f, 1.0f };
+            relativeIntensities = new float[] { 0.0f, 1.0f, 1.0f };
+            relativePositions = new float[] { 0.0f, 0.2f, 1.0f };
             label_debug1.Text = TelvoNo.currentMax.ToString();
             label_debug2.Text = TelvoNo.currentMaxSet.ToString();
             label_debug3.Text = TelvoNo.currentStartSet.ToString();
 
-            e.Graphics.DrawRectangle(PenBlack, (int)(BiLChartPosition.X - 5), (int)(BiLChartPosition.Y - (80 + 45)),
-                                        550, (int)(BiLChartHeight + 85 + 45));
+            e.Graphics.DrawRectangle(PenBlack, BiLChartPosition.X - 5, BiLChartPosition.Y - (80 + 45),
+                                        550, BiLChartHeight + 85 + 45);
             e.Graphics.DrawRectangle(PenBlack, numericUpDown_Level.Location.X - 5, numericUpDown_Level.Location.Y - (125 - 10),
-                                       80, (int)(BiLChartHeight + 85 + 45));
+                                       80, BiLChartHeight + 85 + 45);
             e.Graphics.FillRectangle(SbDark, BiLChartPosition.X, BiLChartPosition.Y - (75 + 45),
                                         540, 120);
            
@@ -305,7 +305,7 @@ namespace TELVONO
                 // reduced bar (right in BILEVEL, left in BILEVEL N) names the input instead.
                 if (BiL_source == BIL_SOURCE_MEM)
                 {
-                    e.Graphics.DrawString(etichetta + (BIL_TON_EXT - nightLevel[k]).ToString() + "%", fontBiL, Brushes.White, (float)RectBiL[INTERVAL_LIGHT, k].X, (float)(RectBiL[INTERVAL_LIGHT, k].Y - 20));
+                    e.Graphics.DrawString(etichetta + (100 - nightLevel[k]).ToString() + "%", fontBiL, Brushes.White, (float)RectBiL[INTERVAL_LIGHT, k].X, (float)(RectBiL[INTERVAL_LIGHT, k].Y - 20));
                 }
                 else 
                 {
@@ -313,7 +313,7 @@ namespace TELVONO
                     {
                         if (k == 0)
                         { 
-                            e.Graphics.DrawString(etichetta + (BIL_TON_EXT - nightLevel[k]).ToString() + "%", fontBiL, Brushes.White, (float)RectBiL[INTERVAL_LIGHT, k].X, (float)(RectBiL[INTERVAL_LIGHT, k].Y - 20));
+                            e.Graphics.DrawString(etichetta + (100 - nightLevel[k]).ToString() + "%", fontBiL, Brushes.White, (float)RectBiL[INTERVAL_LIGHT, k].X, (float)(RectBiL[INTERVAL_LIGHT, k].Y - 20));
                         }
                         else if (k == 1)
                         {
@@ -341,8 +341,8 @@ namespace TELVONO
                     LinearGradientBrush gBrush = new LinearGradientBrush(RectBiL[INTERVAL_LIGHT, k], RectBorderPen[INTERVAL_DARK, k].Color, RectBorderPen[INTERVAL_LIGHT, k].Color, LinearGradientMode.Vertical);
 
                     Blend blend = new Blend();
-                    blend.Factors = relpos1;
-                    blend.Positions = relpos2;
+                    blend.Factors = relativeIntensities;
+                    blend.Positions = relativePositions;
 
                     gBrush.Blend = blend;
 
@@ -372,15 +372,15 @@ namespace TELVONO
         {
             int bar_start;
 
-            barNightLevel[INTERVAL_LIGHT] = (BiLChartHeight * nightLevel[INTERVAL_LIGHT] / BIL_TON_EXT);
+            barNightLevel[1] = (BiLChartHeight * nightLevel[1] / 100);
             bar_start = bars_width[0];
-            RectBiL[INTERVAL_DARK, INTERVAL_LIGHT] = new Rectangle(BiLChartPosition.X + bar_start, BiLChartPosition.Y, bars_width[INTERVAL_LIGHT], barNightLevel[INTERVAL_LIGHT]);
-            RectBiL[INTERVAL_LIGHT, INTERVAL_LIGHT] = new Rectangle(BiLChartPosition.X + bar_start, BiLChartPosition.Y + barNightLevel[INTERVAL_LIGHT], bars_width[INTERVAL_LIGHT], BiLChartHeight - barNightLevel[INTERVAL_LIGHT]);
+            RectBiL[INTERVAL_DARK, 1] = new Rectangle(BiLChartPosition.X + bar_start, BiLChartPosition.Y, bars_width[1], barNightLevel[1]);
+            RectBiL[INTERVAL_LIGHT, 1] = new Rectangle(BiLChartPosition.X + bar_start, BiLChartPosition.Y + barNightLevel[1], bars_width[1], BiLChartHeight - barNightLevel[1]);
 
-            barNightLevel[INTERVAL_DARK] = (BiLChartHeight * nightLevel[INTERVAL_DARK] / BIL_TON_EXT);
+            barNightLevel[0] = (BiLChartHeight * nightLevel[0] / 100);
             bar_start = 0;
-            RectBiL[INTERVAL_DARK, INTERVAL_DARK] = new Rectangle(BiLChartPosition.X + bar_start, BiLChartPosition.Y, bars_width[INTERVAL_DARK], barNightLevel[INTERVAL_DARK]);
-            RectBiL[INTERVAL_LIGHT, INTERVAL_DARK] = new Rectangle(BiLChartPosition.X + bar_start, BiLChartPosition.Y + barNightLevel[INTERVAL_DARK], bars_width[INTERVAL_DARK], BiLChartHeight - barNightLevel[INTERVAL_DARK]);
+            RectBiL[INTERVAL_DARK, 0] = new Rectangle(BiLChartPosition.X + bar_start, BiLChartPosition.Y, bars_width[0], barNightLevel[0]);
+            RectBiL[INTERVAL_LIGHT, 0] = new Rectangle(BiLChartPosition.X + bar_start, BiLChartPosition.Y + barNightLevel[0], bars_width[0], BiLChartHeight - barNightLevel[0]);
     }
 
         private void Form_BiLevel_MouseUp(object sender, MouseEventArgs e)
@@ -388,22 +388,20 @@ namespace TELVONO
         }
         public void UpDownValueSet()
         {
-            numericUpDown_Level.Minimum = new Decimal(BIL_LEVEL_MIN);
+            numericUpDown_Level.Minimum = BIL_LEVEL_MIN;
             numericUpDown_Level.Maximum = BIL_LEVEL_MAX;
             numericUpDown_Level.Value = BIL_LEVEL_DEF;
             numericUpDown_Level.BackColor = PenWhite.Color;
             numericUpDown_Level.Font = fontBiL;
             numericUpDown_Level.ForeColor = Color.Black;
-            // BIL_LEVEL_MIN and BIL_LEVEL_DEF serve here as pixel offsets (10 up, 50 right), so
-            // changing the level limits also moves these controls.
-            numericUpDown_Level.Location = new Point(BiL_chart_XY.Location.X + 550, BiL_chart_XY.Location.Y - BIL_LEVEL_MIN);
+            numericUpDown_Level.Location = new Point(BiL_chart_XY.Location.X + 550, BiL_chart_XY.Location.Y - 10);
             numericUpDown_Level.Size = new Size(45, 26);
             numericUpDown_Level.Visible = true;
 
             label_perc.BackColor = PenWhite.Color;
             label_perc.Font = fontBiL;
             label_perc.ForeColor = Color.Black;
-            label_perc.Location = new Point(numericUpDown_Level.Location.X + BIL_LEVEL_DEF, numericUpDown_Level.Location.Y);
+            label_perc.Location = new Point(numericUpDown_Level.Location.X + 50, numericUpDown_Level.Location.Y);
         }
 
         public void TrackBarValueSet()
@@ -420,17 +418,17 @@ namespace TELVONO
             // Setting a TrackBar's Value in code does not raise Scroll, so this does not call back
             // into trackBar_Level_Scroll.
             trackBar_Level.Value = BiL_level;
-            TelvoNo.settingsBank[152] = BiL_level;
+            TelvoNo.settingsBank[TelvoNo.ADDR_BIL_VAL] = BiL_level;
 
             if (radioButton_RedBiL.Checked)
             {
-                nightLevel[INTERVAL_DARK] = 0;
-                nightLevel[INTERVAL_LIGHT] = BIL_TON_EXT - BiL_level;
+                nightLevel[0] = 0;
+                nightLevel[1] = 100 - BiL_level;
             }
             else
             {
-                nightLevel[INTERVAL_DARK] = BIL_TON_EXT - BiL_level;
-                nightLevel[INTERVAL_LIGHT] = 0;
+                nightLevel[0] = 100 - BiL_level;
+                nightLevel[1] = 0;
 
             }
 
@@ -444,32 +442,32 @@ namespace TELVONO
             // radioButton_RedBiLN, so the second branch tests that radio.
             if (radioButton_RedBiL.Checked)
             {
-                BiL_mode = 0;
-                nightLevel[INTERVAL_DARK] = 0;
-                nightLevel[INTERVAL_LIGHT] = BIL_TON_EXT - BiL_level;
+                BiL_mode = BIL_MODE_BILEVEL;
+                nightLevel[0] = 0;
+                nightLevel[1] = 100 - BiL_level;
                 groupBox_SoftDimming.Enabled = true;
                 groupBox_LevelMode.Enabled = true;
                 // BILEVEL reduces the right bar (signal present), so the level controls sit right
                 // of the chart at X + 550. BILEVEL N reduces the left bar, and the chart moves 80
                 // px right to make room for the controls on its left.
-                BiLChartPosition = new Point(BIL_CHART_POSITION_X, 275);
-                numericUpDown_Level.Location = new Point(BiL_chart_XY.Location.X + 550, BiL_chart_XY.Location.Y - BIL_LEVEL_MIN);
-                label_perc.Location = new Point(numericUpDown_Level.Location.X + BIL_LEVEL_DEF, numericUpDown_Level.Location.Y);
+                BiLChartPosition = new Point(BIL_CHART_POSITION_X, BIL_CHART_POSITION_Y);
+                numericUpDown_Level.Location = new Point(BiL_chart_XY.Location.X + 550, BiL_chart_XY.Location.Y - 10);
+                label_perc.Location = new Point(numericUpDown_Level.Location.X + 50, numericUpDown_Level.Location.Y);
                 trackBar_Level.Location = new Point(BiL_chart_XY.Location.X + 550, BiL_chart_XY.Location.Y + 20);
             }
             else if (radioButton_RedBiLN.Checked)
             {
-                BiL_mode = 1;
-                nightLevel[INTERVAL_DARK] = BIL_TON_EXT - BiL_level;
-                nightLevel[INTERVAL_LIGHT] = 0;
+                BiL_mode = BIL_MODE_BILEVEL_N;
+                nightLevel[0] = 100 - BiL_level;
+                nightLevel[1] = 0;
                 groupBox_SoftDimming.Enabled = true;
                 groupBox_LevelMode.Enabled = true;
-                BiLChartPosition = new Point(BIL_N_CHART_POSITION_X, 275);
-                numericUpDown_Level.Location = new Point(BiL_chart_XY.Location.X, BiL_chart_XY.Location.Y - BIL_LEVEL_MIN);
-                label_perc.Location = new Point(numericUpDown_Level.Location.X + BIL_LEVEL_DEF, numericUpDown_Level.Location.Y);
+                BiLChartPosition = new Point(BIL_N_CHART_POSITION_X, BIL_N_CHART_POSITION_Y);
+                numericUpDown_Level.Location = new Point(BiL_chart_XY.Location.X, BiL_chart_XY.Location.Y - 10);
+                label_perc.Location = new Point(numericUpDown_Level.Location.X + 50, numericUpDown_Level.Location.Y);
                 trackBar_Level.Location = new Point(BiL_chart_XY.Location.X, BiL_chart_XY.Location.Y + 20);
             }
-            TelvoNo.settingsBank[153] = BiL_mode;
+            TelvoNo.settingsBank[TelvoNo.ADDR_BIL_MODE] = BiL_mode;
             ChangeRectangleBiL();
             Invalidate();
         }
@@ -509,7 +507,7 @@ namespace TELVONO
                 BiL_softDim = 0;
                 numericUpDown_dimmTime.Enabled = false;
             }
-            TelvoNo.settingsBank[58] = BiL_softDim;
+            TelvoNo.settingsBank[TelvoNo.ADDR_SOFT_DIM] = BiL_softDim;
         }
 
         private void trackBar_Level_Scroll(object sender, EventArgs e)
@@ -521,19 +519,19 @@ namespace TELVONO
             {
                 trackBar_Level.Value = range_min_BiL_value;
             }
-            BiL_level = Convert.ToInt32(trackBar_Level.Value);
+            BiL_level = trackBar_Level.Value;
             numericUpDown_Level.Value = BiL_level;
-            TelvoNo.settingsBank[152] = BiL_level;
+            TelvoNo.settingsBank[TelvoNo.ADDR_BIL_VAL] = BiL_level;
 
             if (radioButton_RedBiL.Checked)
             {
-                nightLevel[INTERVAL_DARK] = 0;
-                nightLevel[INTERVAL_LIGHT] = BIL_TON_EXT - BiL_level;
+                nightLevel[0] = 0;
+                nightLevel[1] = 100 - BiL_level;
             }
             else
             {
-                nightLevel[INTERVAL_DARK] = BIL_TON_EXT - BiL_level;
-                nightLevel[INTERVAL_LIGHT] = 0;
+                nightLevel[0] = 100 - BiL_level;
+                nightLevel[1] = 0;
 
             }
             ChangeRectangleBiL();
@@ -577,7 +575,7 @@ namespace TELVONO
                         checkBox_PresenceInput.Enabled = false;
                     }
                 }
-            TelvoNo.settingsBank[154] = BiL_source;
+            TelvoNo.settingsBank[TelvoNo.ADDR_BIL_SOURCE] = BiL_source;
             ChangeRectangleBiL();
             Invalidate();
         }
@@ -585,15 +583,15 @@ namespace TELVONO
         private void numericUpDown_dimmTime_ValueChanged(object sender, EventArgs e)
         {
             BiL_softDim = Convert.ToInt16(numericUpDown_dimmTime.Value);
-            TelvoNo.settingsBank[58] = BiL_softDim;
+            TelvoNo.settingsBank[TelvoNo.ADDR_SOFT_DIM] = BiL_softDim;
         }
 
         private void button_BIL_advanced_Click(object sender, EventArgs e)
         {
-            Form_PresenceInput contatori_BiL = new Form_PresenceInput();
-            contatori_BiL.FormClosed += new FormClosedEventHandler(fBiL_advanced_Closed);
-            contatori_BiL.ShowDialog(this);
-            contatori_BiL.Dispose();
+            Form_PresenceInput fPresenceInput = new Form_PresenceInput();
+            fPresenceInput.FormClosed += new FormClosedEventHandler(fBiL_advanced_Closed);
+            fPresenceInput.ShowDialog(this);
+            fPresenceInput.Dispose();
         }
 
         private void fBiL_advanced_Closed(object sender, EventArgs e)

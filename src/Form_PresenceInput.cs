@@ -202,7 +202,7 @@ namespace TELVONO
         // is applied again whenever the user edits it.
         if (presenceInputProlongLevel < Form_BiLevel.BiL_level)
         {
-            presenceInputProlongLevel = (int)Form_BiLevel.BiL_level;
+            presenceInputProlongLevel = Form_BiLevel.BiL_level;
         }
 
 
@@ -236,7 +236,7 @@ namespace TELVONO
         {
             // BiL_trigger 0 allows only the 1-10V input; any other value allows only AC. The other
             // button is disabled.
-            if (Form_BiLevel.BiL_trigger == 0)
+            if (Form_BiLevel.BiL_trigger == Form_BiLevel.BIL_TRIGGER_50HZ)
             {
                 radioButton_input_1_10V.Checked = true;
                 radioButton_input_AC_control.Checked = false;
@@ -1034,7 +1034,7 @@ namespace TELVONO
       // assignment throw.
       if (presenceInputProlongLevel < Form_BiLevel.BiL_level)
       {
-          presenceInputProlongLevel = (int)Form_BiLevel.BiL_level;
+          presenceInputProlongLevel = Form_BiLevel.BiL_level;
         numericUpDown_prolong_level.Value = (decimal)presenceInputProlongLevel;
       }
       // The Lp label on the chart follows the level. The level does not change any segment width.
