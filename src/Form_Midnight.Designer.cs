@@ -32,7 +32,7 @@ namespace TELVONO
             this.vScrollBar_light = new System.Windows.Forms.VScrollBar();
             this.trackBar_time = new System.Windows.Forms.TrackBar();
             this.Midnight_chart_XY = new System.Windows.Forms.CheckBox();
-            this.numericUpDown_Time = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_Level = new System.Windows.Forms.NumericUpDown();
             this.groupBox_SoftDimming = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.numericUpDown_dimmTime = new System.Windows.Forms.NumericUpDown();
@@ -65,7 +65,7 @@ namespace TELVONO
             this.label_A3 = new System.Windows.Forms.Label();
             this.dataGridView_MidNight = new System.Windows.Forms.DataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_time)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_Time)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_Level)).BeginInit();
             this.groupBox_SoftDimming.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_dimmTime)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textBox_Table_Reduction_0)).BeginInit();
@@ -127,14 +127,14 @@ namespace TELVONO
             this.Midnight_chart_XY.Text = "Midnight chart XY";
             this.Midnight_chart_XY.UseVisualStyleBackColor = true;
             // 
-            // numericUpDown_Time
+            // numericUpDown_Level
             // 
-            this.numericUpDown_Time.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.numericUpDown_Time.Location = new System.Drawing.Point(150, 649);
-            this.numericUpDown_Time.Name = "numericUpDown_Time";
-            this.numericUpDown_Time.Size = new System.Drawing.Size(49, 20);
-            this.numericUpDown_Time.TabIndex = 47;
-            this.numericUpDown_Time.ValueChanged += new System.EventHandler(this.numericUpDown_Time_ValueChanged);
+            this.numericUpDown_Level.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.numericUpDown_Level.Location = new System.Drawing.Point(150, 649);
+            this.numericUpDown_Level.Name = "numericUpDown_Level";
+            this.numericUpDown_Level.Size = new System.Drawing.Size(49, 20);
+            this.numericUpDown_Level.TabIndex = 47;
+            this.numericUpDown_Level.ValueChanged += new System.EventHandler(this.numericUpDown_Level_ValueChanged);
             // 
             // groupBox_SoftDimming
             // 
@@ -655,7 +655,7 @@ namespace TELVONO
             this.Controls.Add(this.textBox_Table_Time);
             this.Controls.Add(this.label_BetaVersion);
             this.Controls.Add(this.groupBox_SoftDimming);
-            this.Controls.Add(this.numericUpDown_Time);
+            this.Controls.Add(this.numericUpDown_Level);
             this.Controls.Add(this.dataGridView_MidNight);
             this.Controls.Add(this.Midnight_chart_XY);
             this.Controls.Add(this.trackBar_time);
@@ -680,7 +680,7 @@ namespace TELVONO
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form_Midnight_MouseMove);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Form_Midnight_MouseUp);
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_time)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_Time)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_Level)).EndInit();
             this.groupBox_SoftDimming.ResumeLayout(false);
             this.groupBox_SoftDimming.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_dimmTime)).EndInit();
@@ -706,7 +706,7 @@ namespace TELVONO
         private System.Windows.Forms.VScrollBar vScrollBar_light;
         private System.Windows.Forms.TrackBar trackBar_time;
         private System.Windows.Forms.CheckBox Midnight_chart_XY;
-        private System.Windows.Forms.NumericUpDown numericUpDown_Time;
+        private System.Windows.Forms.NumericUpDown numericUpDown_Level;
         private System.Windows.Forms.GroupBox groupBox_SoftDimming;
         private System.Windows.Forms.RadioButton radioButton_HardDimm;
         private System.Windows.Forms.RadioButton radioButton_SoftDimm;

@@ -17,7 +17,7 @@ namespace TELVONO
         /// <summary>
         /// Soft dimming time (seconds).
         /// </summary>
-        public static int MDN_soft_dimm = 3;
+        public static int MDN_soft_dimm = MDN_MODE_DIM_SOFT;
 
         /// <summary>
         /// Level in percent for the six intervals in the order B3, B2, B1, A1, A2, A3. Midnight
@@ -32,7 +32,7 @@ namespace TELVONO
         /// <summary>
         /// Height in pixels of the unlit top of each bar: MDNChartHeight * (100 - level) / 100.
         /// </summary>
-        public static int[] barNightLevel = new int[6];
+        public static int[] barNightLevel = new int[NUMBER_OF_INTERVALS];
         /// <summary>
         /// Set to 1 while the accelerated test is on; DrawChartMid then adds each interval's test
         /// duration to its label.
@@ -75,7 +75,7 @@ namespace TELVONO
         /// </summary>
         private Pen PenDark = new Pen(Color.RoyalBlue);
         /// <summary>
-        /// MdN SoliBrush for darker color
+        /// MdN SolidBrush for darker color
         /// </summary>
         private SolidBrush SbDark = new SolidBrush(Color.RoyalBlue);
 
@@ -84,7 +84,7 @@ namespace TELVONO
         /// </summary>
         private Pen PenLight = new Pen(Color.Orange,3);
         /// <summary>
-        /// MdN SoliBrush for lighter color
+        /// MdN SolidBrush for lighter color
         /// </summary>
         private SolidBrush SbLight = new SolidBrush(Color.Orange) ;
 
@@ -93,7 +93,7 @@ namespace TELVONO
         /// </summary>
         private Pen PenDarkSel = new Pen(Color.Blue);
         /// <summary>
-        /// MdN SoliBrush for darker color if selected
+        /// MdN SolidBrush for darker color if selected
         /// </summary>
         private SolidBrush SbDarkSel = new SolidBrush(Color.Blue);
         /// <summary>
@@ -101,7 +101,7 @@ namespace TELVONO
         /// </summary>
         private Pen PenLightSel = new Pen(Color.OrangeRed,3);
         /// <summary>
-        /// MdN SoliBrush for lighter color if selected
+        /// MdN SolidBrush for lighter color if selected
         /// </summary>
         private SolidBrush SbLightSel = new SolidBrush(Color.OrangeRed) ;
 
@@ -153,7 +153,7 @@ namespace TELVONO
             label10.ForeColor = Color.FromArgb(0, 159, 227);
             trackBar_time.BackColor = PenDark.Color;
             dataGridView_MidNight.BorderStyle = BorderStyle.None;
-            numericUpDown_dimmTime.Value = Convert.ToDecimal(3);
+            numericUpDown_dimmTime.Value = Convert.ToDecimal(MDN_MODE_DIM_SOFT);
 
             vScrollBar_light.Visible = false;
             // The hidden checkbox serves only as an anchor. Its location becomes MDNChartPosition,
@@ -165,7 +165,7 @@ namespace TELVONO
             // The full bar height stands for 100%, so one percent is 3.5 pixels.
             MDNChartHeight = 350;
 
-            UpDownTimeInit();
+            UpDownLevelInit();
 
             dt_MDNTime = new DataTable();
 
@@ -187,13 +187,13 @@ namespace TELVONO
             // every data row must have. A shorter row throws IndexOutOfRangeException in the loop
             // below.
             substrings = line.Split(';');
-            textBox_Table_Time.Text = substrings[0].ToString();
-            textBox_Table_Reduction.Text = substrings[1].ToString();
+            textBox_Table_Time.Text = substrings[0];
+            textBox_Table_Reduction.Text = substrings[1];
             arrayLenght = substrings.GetLength(0);
 
             line = textLine[MDN_TABLE_START+1];
             substrings = line.Split(';');
-            textBox_Table_Time_0.Text = substrings[0].ToString();
+            textBox_Table_Time_0.Text = substrings[0];
             // Convert.ToDecimal parses with the current culture, so decimal separators in the file
             // must match it. Values outside a box's range throw: levels must be within 0 to 100,
             // and Time_2 within -10 to -0.5.
@@ -211,7 +211,7 @@ namespace TELVONO
 
             line = textLine[MDN_TABLE_START+4];
             substrings = line.Split(';');
-            textBox_Table_Time_3.Text = substrings[0].ToString();
+            textBox_Table_Time_3.Text = substrings[0];
             textBox_Table_Reduction_3.Value = Convert.ToDecimal(substrings[1]);
 
             line = textLine[MDN_TABLE_START+5];
@@ -224,8 +224,8 @@ namespace TELVONO
             textBox_Table_Time_5.Value = Convert.ToDecimal(substrings[0]);
             textBox_Table_Reduction_5.Value = Convert.ToDecimal(substrings[1]);
 
-            nightLevel[INTERVAL_DARK] = Convert.ToInt32(textBox_Table_Reduction_0.Value);
-            nightLevel[INTERVAL_LIGHT] = Convert.ToInt32(textBox_Table_Reduction_1.Value);
+            nightLevel[0] = Convert.ToInt32(textBox_Table_Reduction_0.Value);
+            nightLevel[1] = Convert.ToInt32(textBox_Table_Reduction_1.Value);
             nightLevel[2] = Convert.ToInt32(textBox_Table_Reduction_2.Value);
             nightLevel[3] = Convert.ToInt32(textBox_Table_Reduction_3.Value);
             nightLevel[4] = Convert.ToInt32(textBox_Table_Reduction_4.Value);
@@ -315,7 +315,7 @@ namespace TELVONO
             }
             else
             {
-                numericUpDown_dimmTime.Value = Convert.ToDecimal(3);
+                numericUpDown_dimmTime.Value = Convert.ToDecimal(MDN_MODE_DIM_SOFT);
             }
 
             // Each side of midnight must total 540 minutes, so B3 and A3 take whatever B2+B1 and
@@ -337,8 +337,8 @@ namespace TELVONO
             // These assignments are not gated by loadForm. Any value that changes runs
             // textBox_Table_Reduction_ValueChanged, which moves selectedInterval to that row and
             // highlights its bar.
-            textBox_Table_Reduction_0.Value = Convert.ToDecimal(nightLevel[INTERVAL_DARK]);
-            textBox_Table_Reduction_1.Value = Convert.ToDecimal(nightLevel[INTERVAL_LIGHT]);
+            textBox_Table_Reduction_0.Value = Convert.ToDecimal(nightLevel[0]);
+            textBox_Table_Reduction_1.Value = Convert.ToDecimal(nightLevel[1]);
             textBox_Table_Reduction_2.Value = Convert.ToDecimal(nightLevel[2]);
             textBox_Table_Reduction_3.Value = Convert.ToDecimal(nightLevel[3]);
             textBox_Table_Reduction_4.Value = Convert.ToDecimal(nightLevel[4]);
@@ -351,7 +351,7 @@ namespace TELVONO
             {
                 radioButton_SoftDimm.Checked = false;
                 radioButton_HardDimm.Checked = true;
-                numericUpDown_dimmTime.Value = Convert.ToDecimal(3);
+                numericUpDown_dimmTime.Value = Convert.ToDecimal(MDN_MODE_DIM_SOFT);
             }
             else
             {
@@ -424,11 +424,11 @@ namespace TELVONO
             float[] relativeIntensities = { 0f, 1f, 1f };
             float[] relativePositions = { 0f, 0.2f, 1f };
             TimeSpan interval;
-            string sTempo, sTempo_2, sTempoChart;
+            string sTempo, sInterval, sTempoChart;
             int index;
 
             sTempo = " (00s)";
-            sTempo_2 = "A1";
+            sInterval = "A1";
 
             e.Graphics.DrawRectangle(PenBlack, MDNChartPosition.X - 5, MDNChartPosition.Y - trackBar_time.Size.Height - 80, 550, trackBar_time.Size.Height + MDNChartHeight + 110);
             // The band is 540 pixels wide, matching the six bars at 1 pixel per 2 minutes.
@@ -470,7 +470,7 @@ namespace TELVONO
                 {
                     Point pt0 = new Point(RectMidNight[INTERVAL_LIGHT, index].X, MDNChartPosition.Y-65);
                     Point pt_1 = new Point(RectMidNight[INTERVAL_LIGHT, index].X, MDNChartPosition.Y-5);
-                    PenWhite.Width = Math.Abs(2);
+                    PenWhite.Width = 2;
                     e.Graphics.DrawLine(PenWhite, pt0, pt_1);
                 }
 
@@ -502,44 +502,44 @@ namespace TELVONO
                         // from midnight, which is the start of the next interval. The grid row of
                         // that next interval gets the same text. For example, B2 and B1 at 180
                         // minutes each give "-06:00" for row 1.
-                        interval = TimeSpan.FromMinutes(bars_time[INTERVAL_LIGHT] + bars_time[2]);
+                        interval = TimeSpan.FromMinutes(bars_time[1] + bars_time[2]);
                         // The TimeSpan becomes a DateTime only for "HH:mm" formatting. This holds
                         // for spans under 24 hours, well above the 540-minute half.
                         sTempoChart = string.Format("-{0}", (new DateTime(interval.Ticks)).ToString("HH:mm") + sTempo);
                         dt_MDNTime.Rows[1][0] = sTempoChart;
 
-                        sTempo_2 = "B3";
+                        sInterval = "B3";
                         break;
                     case 1:
                         interval = TimeSpan.FromMinutes(bars_time[2]);
                         sTempoChart = string.Format("-{0}",(new DateTime(interval.Ticks)).ToString("HH:mm") + sTempo);
                         dt_MDNTime.Rows[2][0] = sTempoChart;
 
-                        sTempo_2 = "B2";
+                        sInterval = "B2";
                         break;
                     case 2:
                         // B1 ends at midnight, so its label has no time, only the test duration
                         // padded to 17 characters.
                         sTempoChart = string.Format("{0,17}", sTempo);
-                        sTempo_2 = "B1";
+                        sInterval = "B1";
                         break;
                     case 3:
                         interval = TimeSpan.FromMinutes(bars_time[3]);
                         sTempoChart = string.Format("+{0}",(new DateTime(interval.Ticks)).ToString("HH:mm") + sTempo);
                         dt_MDNTime.Rows[4][0] = sTempoChart;
 
-                        sTempo_2 = "A1";
+                        sInterval = "A1";
                         break;
                     case 4:
                         interval = TimeSpan.FromMinutes(bars_time[3] + bars_time[4]);
                         sTempoChart = string.Format("+{0}", (new DateTime(interval.Ticks)).ToString("HH:mm") + sTempo);
                         dt_MDNTime.Rows[5][0] = sTempoChart;
 
-                        sTempo_2 = "A2";
+                        sInterval = "A2";
                         break;
                     // A3's right edge closes the chart, so it gets no time label.
                     default:
-                        sTempo_2 = "A3";
+                        sInterval = "A3";
                         break;
                 }
                 e.Graphics.DrawString(sTempoChart, fontMD, Brushes.White, RectMidNight[INTERVAL_LIGHT, index].X + RectMidNight[INTERVAL_LIGHT, index].Width -18, RectMidNight[INTERVAL_LIGHT, index].Y -77, new StringFormat(StringFormatFlags.DirectionVertical));
@@ -548,23 +548,23 @@ namespace TELVONO
                 e.Graphics.DrawString(nightLevel[index].ToString() + "%", fontMD, Brushes.White, RectMidNight[INTERVAL_LIGHT, index].X - 2, RectMidNight[INTERVAL_LIGHT, index].Y + 2, new StringFormat(StringFormatFlags.DirectionVertical));
 
                 //dray the labels
-                e.Graphics.DrawString(sTempo_2, fontMD, Brushes.RoyalBlue, RectMidNight[INTERVAL_LIGHT, index].X - NIGHT_LEVEL_MIN + (RectMidNight[INTERVAL_LIGHT, index].Width / 2), trackBar_time.Size.Height + MDNChartHeight + 235, new StringFormat(StringFormatFlags.DirectionVertical));
+                e.Graphics.DrawString(sInterval, fontMD, Brushes.RoyalBlue, RectMidNight[INTERVAL_LIGHT, index].X - 10 + (RectMidNight[INTERVAL_LIGHT, index].Width / 2), trackBar_time.Size.Height + MDNChartHeight + 235, new StringFormat(StringFormatFlags.DirectionVertical));
             }
 
         }//Fine metodo Draw Chart count
 
-        public void UpDownTimeInit()
+        public void UpDownLevelInit()
         {
-            numericUpDown_Time.BackColor = Color.Red;
-            numericUpDown_Time.Font = fontMD;
-            numericUpDown_Time.ForeColor = Color.White;
-            numericUpDown_Time.Location = new Point(RectMidNight[INTERVAL_LIGHT, 0].X, MDNChartPosition.Y + MDNChartHeight);
-            numericUpDown_Time.Name = "numericUpDown_Time";
-            numericUpDown_Time.Size = new Size(65, 26);
-            numericUpDown_Time.TabIndex = 45;
-            numericUpDown_Time.Visible = false;
-            this.Controls.Add(numericUpDown_Time);
-        }//fine metodo UpDownTimeInit
+            numericUpDown_Level.BackColor = Color.Red;
+            numericUpDown_Level.Font = fontMD;
+            numericUpDown_Level.ForeColor = Color.White;
+            numericUpDown_Level.Location = new Point(RectMidNight[INTERVAL_LIGHT, 0].X, MDNChartPosition.Y + MDNChartHeight);
+            numericUpDown_Level.Name = "numericUpDown_Level";
+            numericUpDown_Level.Size = new Size(65, 26);
+            numericUpDown_Level.TabIndex = 45;
+            numericUpDown_Level.Visible = false;
+            this.Controls.Add(numericUpDown_Level);
+        }//fine metodo UpDownLevelInit
 
         /// <summary>
         /// Builds both rectangles of every bar and resets all pens and brushes to the unselected
@@ -588,8 +588,8 @@ namespace TELVONO
                     barWidthOffset += bars_width[index2];
                 }
 
-                this.RectMidNight[INTERVAL_DARK, index] = new Rectangle(((int)MDNChartPosition.X + barWidthOffset), (int)MDNChartPosition.Y, bars_width[index], barNightLevel[index]);
-                this.RectMidNight[INTERVAL_LIGHT, index] = new Rectangle((int)MDNChartPosition.X + barWidthOffset, (int)MDNChartPosition.Y + barNightLevel[index], bars_width[index], MDNChartHeight - barNightLevel[index]);
+                this.RectMidNight[INTERVAL_DARK, index] = new Rectangle(MDNChartPosition.X + barWidthOffset, MDNChartPosition.Y, bars_width[index], barNightLevel[index]);
+                this.RectMidNight[INTERVAL_LIGHT, index] = new Rectangle(MDNChartPosition.X + barWidthOffset, MDNChartPosition.Y + barNightLevel[index], bars_width[index], MDNChartHeight - barNightLevel[index]);
                 this.RectBorderPen[INTERVAL_DARK, index] = PenDark;
                 this.RectColorSb[INTERVAL_DARK, index] = SbDark;
                 this.RectBorderPen[INTERVAL_LIGHT, index] = PenLight;
@@ -620,8 +620,8 @@ namespace TELVONO
                     barWidthOffset = barWidthOffset + bars_width[i];
                 }
 
-                this.RectMidNight[INTERVAL_DARK, index] = new Rectangle((int)MDNChartPosition.X + barWidthOffset, (int)MDNChartPosition.Y, bars_width[index], barNightLevel[index]);
-                this.RectMidNight[INTERVAL_LIGHT, index] = new Rectangle((int)MDNChartPosition.X + barWidthOffset, (int)MDNChartPosition.Y + barNightLevel[index], bars_width[index], MDNChartHeight - barNightLevel[index]);
+                this.RectMidNight[INTERVAL_DARK, index] = new Rectangle(MDNChartPosition.X + barWidthOffset, MDNChartPosition.Y, bars_width[index], barNightLevel[index]);
+                this.RectMidNight[INTERVAL_LIGHT, index] = new Rectangle(MDNChartPosition.X + barWidthOffset, MDNChartPosition.Y + barNightLevel[index], bars_width[index], MDNChartHeight - barNightLevel[index]);
             }
         }//fine metodo UpdateAllRectangleMDNight
 
@@ -639,13 +639,13 @@ namespace TELVONO
                 barWidthOffset = barWidthOffset + bars_width[index];
             }
 
-            this.RectMidNight[INTERVAL_DARK, selectedInterval - 1] = new Rectangle((int)MDNChartPosition.X + barWidthOffset, (int)MDNChartPosition.Y, bars_width[selectedInterval - 1], barNightLevel[selectedInterval - 1]);
-            this.RectMidNight[INTERVAL_LIGHT, selectedInterval - 1] = new Rectangle((int)MDNChartPosition.X + barWidthOffset, (int)MDNChartPosition.Y + barNightLevel[selectedInterval - 1], bars_width[selectedInterval - 1], MDNChartHeight - barNightLevel[selectedInterval - 1]);
+            this.RectMidNight[INTERVAL_DARK, selectedInterval - 1] = new Rectangle(MDNChartPosition.X + barWidthOffset, MDNChartPosition.Y, bars_width[selectedInterval - 1], barNightLevel[selectedInterval - 1]);
+            this.RectMidNight[INTERVAL_LIGHT, selectedInterval - 1] = new Rectangle(MDNChartPosition.X + barWidthOffset, MDNChartPosition.Y + barNightLevel[selectedInterval - 1], bars_width[selectedInterval - 1], MDNChartHeight - barNightLevel[selectedInterval - 1]);
         }//fine metodo ChangeRectangle
 
-        private void numericUpDown_Time_ValueChanged(Object sender, EventArgs e)
+        private void numericUpDown_Level_ValueChanged(Object sender, EventArgs e)
         {
-            int tempValue = Convert.ToInt32(numericUpDown_Time.Value);
+            int tempValue = Convert.ToInt32(numericUpDown_Level.Value);
 
             // The device floor is applied first and NIGHT_LEVEL_MIN after, so the result is at
             // least the larger of the two. A floor of 5 gives 10, and a floor of 25 gives 25.
@@ -657,7 +657,7 @@ namespace TELVONO
             else if (tempValue < NIGHT_LEVEL_MIN) tempValue = NIGHT_LEVEL_MIN;
             // Writing back the clamped value raises this handler again. The second pass sees an
             // in-range value and changes nothing.
-            numericUpDown_Time.Value = tempValue;
+            numericUpDown_Level.Value = tempValue;
 
             nightLevel[selectedInterval - 1] = tempValue;
             ChangeRectangleMDNight();
@@ -674,7 +674,7 @@ namespace TELVONO
                 case 5: textBox_Table_Reduction_4.Value = nightLevel[selectedInterval - 1]; break;
                 case 6: textBox_Table_Reduction_5.Value = nightLevel[selectedInterval - 1]; break;
             }
-        }//fine metodo numericUpDown_Time_ValueChanged
+        }//fine metodo numericUpDown_Level_ValueChanged
 
         private void vScrollBar_light_Scroll(Object sender, ScrollEventArgs e)
         {
@@ -683,7 +683,7 @@ namespace TELVONO
                 nightLevel[selectedInterval - 1] = vScrollBar_light.Value;
                 ChangeRectangleMDNight();
 
-                numericUpDown_Time.Value = nightLevel[selectedInterval - 1];
+                numericUpDown_Level.Value = nightLevel[selectedInterval - 1];
                 this.Invalidate();
             }
         }//fine metodo vScrollBar_light_Scroll
@@ -694,49 +694,49 @@ namespace TELVONO
         /// </summary>
         private void trackBar_time_Scroll(Object sender, EventArgs e)
         {
-            int newWidth, oldWidth, helpWidth;
+            int leftWidth, rightWidth, pairWidth;
             switch (selectedInterval)
             {
                 case 2:
-                    helpWidth = bars_width[selectedInterval - 2] + bars_width[selectedInterval - 1];
-                    newWidth = 15 * trackBar_time.Value;
-                    oldWidth = helpWidth - newWidth;
+                    pairWidth = bars_width[selectedInterval - 2] + bars_width[selectedInterval - 1];
+                    leftWidth = 15 * trackBar_time.Value;
+                    rightWidth = pairWidth - leftWidth;
                     // The bar that gives up width keeps at least 15 pixels, which is 30 minutes;
                     // otherwise the move is dropped.
-                    if (oldWidth >= 15)
+                    if (rightWidth >= 15)
                     {
-                        bars_width[selectedInterval - 2] = newWidth;
-                        bars_width[selectedInterval - 1] = oldWidth;
+                        bars_width[selectedInterval - 2] = leftWidth;
+                        bars_width[selectedInterval - 1] = rightWidth;
                     }
                     break;
                 case 3:
-                    helpWidth = bars_width[selectedInterval - 2] + bars_width[selectedInterval - 1];
-                    newWidth = 15 * trackBar_time.Value;
-                    oldWidth = helpWidth - newWidth;
-                    if (oldWidth >= 15)
+                    pairWidth = bars_width[selectedInterval - 2] + bars_width[selectedInterval - 1];
+                    leftWidth = 15 * trackBar_time.Value;
+                    rightWidth = pairWidth - leftWidth;
+                    if (rightWidth >= 15)
                     {
-                        bars_width[selectedInterval - 2] = newWidth;
-                        bars_width[selectedInterval - 1] = oldWidth;
+                        bars_width[selectedInterval - 2] = leftWidth;
+                        bars_width[selectedInterval - 1] = rightWidth;
                     }
                     break;
                 case 4:
-                    helpWidth = bars_width[selectedInterval - 1] + bars_width[selectedInterval];
-                    newWidth = 15 * trackBar_time.Value;
-                    oldWidth = helpWidth - newWidth;
-                    if (oldWidth >= 15)
+                    pairWidth = bars_width[selectedInterval - 1] + bars_width[selectedInterval];
+                    leftWidth = 15 * trackBar_time.Value;
+                    rightWidth = pairWidth - leftWidth;
+                    if (rightWidth >= 15)
                     {
-                        bars_width[selectedInterval - 1] = newWidth;
-                        bars_width[selectedInterval] = oldWidth;
+                        bars_width[selectedInterval - 1] = leftWidth;
+                        bars_width[selectedInterval] = rightWidth;
                     }
                     break;
                 case 5:
-                    helpWidth = bars_width[selectedInterval - 1] + bars_width[selectedInterval];
-                    newWidth = 15 * trackBar_time.Value;
-                    oldWidth = helpWidth - newWidth;
-                    if (oldWidth >= 15)
+                    pairWidth = bars_width[selectedInterval - 1] + bars_width[selectedInterval];
+                    leftWidth = 15 * trackBar_time.Value;
+                    rightWidth = pairWidth - leftWidth;
+                    if (rightWidth >= 15)
                     {
-                        bars_width[selectedInterval - 1] = newWidth;
-                        bars_width[selectedInterval + 1 - 1] = oldWidth;
+                        bars_width[selectedInterval - 1] = leftWidth;
+                        bars_width[selectedInterval] = rightWidth;
                     }
                     break;
             }//Fine switch (Selected_Interval)    
@@ -758,8 +758,8 @@ namespace TELVONO
 
             if (selectedInterval > 0)
             {
-                numericUpDown_Time.Value = nightLevel[selectedInterval - 1];
-                numericUpDown_Time.Location = new Point(RectMidNight[INTERVAL_LIGHT, selectedInterval - 1].X, MDNChartPosition.Y + MDNChartHeight);
+                numericUpDown_Level.Value = nightLevel[selectedInterval - 1];
+                numericUpDown_Level.Location = new Point(RectMidNight[INTERVAL_LIGHT, selectedInterval - 1].X, MDNChartPosition.Y + MDNChartHeight);
             }
             UpdateAllRectangleMDNight();
             this.Invalidate();
@@ -803,14 +803,14 @@ namespace TELVONO
             {
                 if (selectedInterval > 0)
                 {
-                    int tempValue = (e.Y - (int)MDNChartPosition.Y) * NIGHT_LEVEL_MAX / MDNChartHeight;
+                    int tempValue = (e.Y - MDNChartPosition.Y) * NIGHT_LEVEL_MAX / MDNChartHeight;
 
                     if (tempValue > NIGHT_LEVEL_MAX) tempValue = NIGHT_LEVEL_MAX;
                     else if (tempValue < 0) tempValue = 0;
                     nightLevel[selectedInterval - 1] = tempValue;
                     ChangeRectangleMDNight();
 
-                    numericUpDown_Time.Value = nightLevel[selectedInterval - 1];
+                    numericUpDown_Level.Value = nightLevel[selectedInterval - 1];
                     old_mPT = mPt;
                 }
                 this.Cursor = Cursors.Hand;
@@ -827,7 +827,7 @@ namespace TELVONO
             Point mPt = new Point(e.X, e.Y);;
             if (e.Button == MouseButtons.Left)
             {
-                numericUpDown_Time.Visible = false;
+                numericUpDown_Level.Visible = false;
                 trackBar_time.Visible = false;
                 selectedInterval = 0;
 
@@ -877,12 +877,12 @@ namespace TELVONO
 
                 if (selectedInterval > 0)
                 {
-                    // When the value changes, assigning it runs numericUpDown_Time_ValueChanged,
+                    // When the value changes, assigning it runs numericUpDown_Level_ValueChanged,
                     // which may raise it to the floor and writes it back to nightLevel and the
                     // table.
-                    numericUpDown_Time.Value = nightLevel[selectedInterval - 1];
-                    numericUpDown_Time.Location = new Point(RectMidNight[INTERVAL_LIGHT, selectedInterval - 1].X, MDNChartPosition.Y + MDNChartHeight);
-                    numericUpDown_Time.Visible = false;
+                    numericUpDown_Level.Value = nightLevel[selectedInterval - 1];
+                    numericUpDown_Level.Location = new Point(RectMidNight[INTERVAL_LIGHT, selectedInterval - 1].X, MDNChartPosition.Y + MDNChartHeight);
+                    numericUpDown_Level.Visible = false;
                     switch (selectedInterval)
                     {
                         case 1:
@@ -1001,7 +1001,7 @@ namespace TELVONO
                     break;
             }
 
-            for (int index = 0; index < 6; index++)
+            for (int index = 0; index < NUMBER_OF_INTERVALS; index++)
             {
                 RectBorderPen[INTERVAL_LIGHT, index] = PenLight;
                 RectColorSb[INTERVAL_LIGHT, index] = SbLight;
@@ -1099,7 +1099,7 @@ namespace TELVONO
 
             RectBorderPen[INTERVAL_LIGHT, selectedInterval - 1] = PenLightSel;
             RectColorSb[INTERVAL_LIGHT, selectedInterval - 1] = SbLightSel;
-            numericUpDown_Time.Visible = false;
+            numericUpDown_Level.Visible = false;
 
             ChangeRectangleMDNight();
             this.Invalidate();
@@ -1219,7 +1219,7 @@ namespace TELVONO
 
             RectBorderPen[INTERVAL_LIGHT, selectedInterval - 1] = PenLightSel;
             RectColorSb[INTERVAL_LIGHT, selectedInterval - 1] = SbLightSel;
-            numericUpDown_Time.Visible = false;
+            numericUpDown_Level.Visible = false;
 
             ChangeRectangleMDNight();
             this.Invalidate();
