@@ -133,19 +133,19 @@ namespace TELVONO
             light_curve.Color = Color.Orange;
             light_curve.ShadowColor = Color.FromArgb(255, 191, 0);
 
-            double linear_value, linear, logaritmic;
+            double linear_value, x, logaritmic;
 
             // The curve code is taken from the radio buttons on every redraw.
             if (radioButton_linear.Checked)
             {
                 min_1_10_curve = 0;
 
-                for (linear = 0; linear <= MAX_PERCENT; linear++)
+                for (x = 0; x <= MAX_PERCENT; x++)
                 {
                     // Linear curve runs from min at x=0 to 100 at x=100. With min 20, x=50 gives
                     // 20 + 80*50/100 = 60.
-                    linear_value = min_1_10_value + ((MAX_PERCENT - min_1_10_value) * linear / 100);
-                    light_curve.Points.AddXY(linear, linear_value);
+                    linear_value = min_1_10_value + ((MAX_PERCENT - min_1_10_value) * x / 100);
+                    light_curve.Points.AddXY(x, linear_value);
                 }
             }
 
@@ -153,30 +153,30 @@ namespace TELVONO
             {
                 min_1_10_curve = 1;
 
-                for (linear = 0; linear <= MAX_PERCENT; linear++)
+                for (x = 0; x <= MAX_PERCENT; x++)
                 {
                     // Log curve starts at min + 1 (10^0) and ends at 100 (10^log10(100 - min) =
                     // 100 - min). With min 10: x=0 gives 11, x=50 gives about 19.5, x=100 gives
                     // 100.
-                    logaritmic = min_1_10_value + Math.Pow(10, Math.Log10(MAX_PERCENT - min_1_10_value) * linear / 100);
+                    logaritmic = min_1_10_value + Math.Pow(10, Math.Log10(MAX_PERCENT - min_1_10_value) * x / 100);
                     // At min 100 the log of 0 is minus infinity, and times x = 0 it gives NaN: the
                     // curve is flat at 100 then.
                     if (double.IsNaN(logaritmic)) logaritmic = MAX_PERCENT;
 
-                    light_curve.Points.AddXY(linear, logaritmic);
+                    light_curve.Points.AddXY(x, logaritmic);
                 }
             }
 
             // Slot 150 holds the minimum percent, slot 151 the curve (0 linear, 1 logarithmic).
-            TelvoNo.settingsBank[150] = Convert.ToInt16(min_1_10_value);
-            TelvoNo.settingsBank[151] = min_1_10_curve;
+            TelvoNo.settingsBank[TelvoNo.ADDR_1_10_MIN] = min_1_10_value;
+            TelvoNo.settingsBank[TelvoNo.ADDR_1_10_CURVE] = min_1_10_curve;
 
             chart_1_10.Series.Add(light_curve);
 
             // Both loops add 101 points, so point index equals the x value and indices 0..100
             // exist. Every tenth label is blanked, then the voltage labels go on points 0, 11, …,
             // 99, matching AxisX.Interval 11.
-            for (int i = 0; i <= MAX_PERCENT; i += MIN_PERCENT)  chart_1_10.Series[0].Points[i].AxisLabel = " ";
+            for (int i = 0; i <= MAX_PERCENT; i += 10)  chart_1_10.Series[0].Points[i].AxisLabel = " ";
 
             chart_1_10.Series[0].Points[0].AxisLabel = "1V";
             chart_1_10.Series[0].Points[11].AxisLabel = "2V";

@@ -217,11 +217,9 @@ namespace TELVONO
                 seriesLightCurve.Color = Color.Orange;
                 seriesLightCurve.ShadowColor = Color.FromArgb(255, 191, 0);
 
-                // Maps volts onto the 0..100 X axis. The literals 150 and 120 equal MIN_VAC and
-                // MAX_VAC - MIN_VAC and must change with them. Integer math: 230 V gives 80 * 100
-                // / 120 = 66.
-                maxPosX = (mainDimm_VacMax - 150) * 100 / 120;
-                minPosX = (mainDimm_VacMin - 150) * 100 / 120;
+                // Maps volts onto the 0..100 X axis. Integer math: 230 V gives 80 * 100 / 120 = 66.
+                maxPosX = (mainDimm_VacMax - MIN_VAC) * 100 / (MAX_VAC - MIN_VAC);
+                minPosX = (mainDimm_VacMin - MIN_VAC) * 100 / (MAX_VAC - MIN_VAC);
                 // (LIM_VAC - MIN_VAC) * 100 / 120 = 41.67, so the power-limit line ends at X = 41,
                 // just short of 200 V.
                 limPoints = 41;
@@ -250,11 +248,11 @@ namespace TELVONO
                     }
                     else if (x <= maxPosX)
                     {
-                        // The casts keep the slope fractional. With minY 30, maxY 100, minPosX 0
-                        // and maxPosX 66, x = 33 gives 30 + 70 * 33 / 66 = 65. The 10 V minimum
-                        // gap keeps maxPosX above minPosX; for example, 150 V and 160 V map to 0
-                        // and 8.
-                        y = minY + (((double)maxY - (double)minY) * (x - (double)minPosX) / ((double)maxPosX - (double)minPosX));
+                        // x is a double, so the slope stays fractional. With minY 30, maxY 100,
+                        // minPosX 0 and maxPosX 66, x = 33 gives 30 + 70 * 33 / 66 = 65. The 10 V
+                        // minimum gap keeps maxPosX above minPosX; for example, 150 V and 160 V map
+                        // to 0 and 8.
+                        y = minY + ((maxY - minY) * (x - minPosX) / (maxPosX - minPosX));
                     }
                     else
                     {
@@ -272,7 +270,7 @@ namespace TELVONO
                 // 3960 / 100 = 189VAC.
                 for (i = 0; i <= MAX_PERCENT; i++)
                 {
-                    chart_MainDimm.Series["Light curve"].Points[i].AxisLabel = (150 + ((270 -150) * i / MAX_PERCENT)).ToString() + "VAC";
+                    chart_MainDimm.Series["Light curve"].Points[i].AxisLabel = (MIN_VAC + ((MAX_VAC - MIN_VAC) * i / MAX_PERCENT)).ToString() + "VAC";
                 }
             }
 

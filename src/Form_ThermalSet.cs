@@ -54,7 +54,7 @@ namespace TELVONO
         /// Committed values shared by every dialog instance. Only OK writes them, and the next
         /// dialog opens from them.
         /// </summary>
-        public static int termalType = 0;
+        public static int termalType = T_TYPE_DISABLED;
         public static int resLEDstart = RES_START_DEF;
         public static int resLEDoff = RES_OFF_DEF;
         public static int termalStart = T_START_DEF_DIS;
@@ -200,8 +200,8 @@ namespace TELVONO
                     // Disabled uses 100 / 100 / 100, which gives a flat 100% curve. The slope
                     // branch is never reached, and everything above 100 °C maps to the light
                     // minimum, which is also 100.
-                    termalStart_tmp = 100;
-                    termalOff_tmp = 100;
+                    termalStart_tmp = T_START_DEF_DIS;
+                    termalOff_tmp = T_OFF_DEF_DIS;
                     termalLightMin_tmp = 100;
 
                     trackBar_tLEDstart.Value = termalStart_tmp;
@@ -412,8 +412,7 @@ namespace TELVONO
 
                 if (temperature_value <= termalStart_tmp)
                 {
-                    // T_MAX is used here as 100% output, not as a temperature.
-                    perc_value = T_MAX;
+                    perc_value = 100;
                 }
                 else if (temperature_value <=
                         termalOff_tmp)
@@ -423,11 +422,11 @@ namespace TELVONO
                     // temperature <= termalOff_tmp, so the denominator is never zero, even when
                     // start equals off. Example: start 54, off 67, light min 10, at 60 °C gives
                     // (90 / -13) * (-7) + 10 ≈ 58.5%.
-                    perc_value = ((double) (T_MAX - termalLightMin_tmp)
+                    perc_value = ((double) (100 - termalLightMin_tmp)
                                  / (double) (
                                      termalStart_tmp - termalOff_tmp)) *
-                                ((double) (temperature_value -
-                                           termalOff_tmp)) + (double) termalLightMin_tmp;
+                                (temperature_value -
+                                           termalOff_tmp) + termalLightMin_tmp;
                 }
                 else
                 {
