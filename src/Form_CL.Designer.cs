@@ -30,7 +30,7 @@ namespace TELVONO
         {
             System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea7 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_CL));
-            this.dataGridView_DALI_CL = new System.Windows.Forms.DataGridView();
+            this.dataGridView_CL = new System.Windows.Forms.DataGridView();
             this.chart_CL = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.button_CL_readTab = new System.Windows.Forms.Button();
             this.button_CL_write = new System.Windows.Forms.Button();
@@ -45,33 +45,33 @@ namespace TELVONO
             this.label10 = new System.Windows.Forms.Label();
             this.button_OK = new System.Windows.Forms.Button();
             this.button_cancel = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_DALI_CL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_CL)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chart_CL)).BeginInit();
             this.groupBox4.SuspendLayout();
             this.groupBox3.SuspendLayout();
             this.SuspendLayout();
             // 
-            // dataGridView_DALI_CL
+            // dataGridView_CL
             // 
-            this.dataGridView_DALI_CL.AllowUserToAddRows = false;
-            this.dataGridView_DALI_CL.AllowUserToDeleteRows = false;
-            this.dataGridView_DALI_CL.AllowUserToResizeColumns = false;
-            this.dataGridView_DALI_CL.AllowUserToResizeRows = false;
-            this.dataGridView_DALI_CL.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.dataGridView_DALI_CL.BackgroundColor = System.Drawing.Color.White;
-            this.dataGridView_DALI_CL.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.dataGridView_DALI_CL.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView_DALI_CL.Location = new System.Drawing.Point(729, 63);
-            this.dataGridView_DALI_CL.MultiSelect = false;
-            this.dataGridView_DALI_CL.Name = "dataGridView_DALI_CL";
-            this.dataGridView_DALI_CL.RowHeadersVisible = false;
-            this.dataGridView_DALI_CL.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dataGridView_DALI_CL.ShowCellToolTips = false;
-            this.dataGridView_DALI_CL.Size = new System.Drawing.Size(147, 480);
-            this.dataGridView_DALI_CL.TabIndex = 1;
-            this.dataGridView_DALI_CL.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridView_DALI_CL_CellBeginEdit);
-            this.dataGridView_DALI_CL.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_DALI_CL_CellEndEdit);
-            this.dataGridView_DALI_CL.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridView_DALI_CL_DataBindingComplete);
+            this.dataGridView_CL.AllowUserToAddRows = false;
+            this.dataGridView_CL.AllowUserToDeleteRows = false;
+            this.dataGridView_CL.AllowUserToResizeColumns = false;
+            this.dataGridView_CL.AllowUserToResizeRows = false;
+            this.dataGridView_CL.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dataGridView_CL.BackgroundColor = System.Drawing.Color.White;
+            this.dataGridView_CL.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dataGridView_CL.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView_CL.Location = new System.Drawing.Point(729, 63);
+            this.dataGridView_CL.MultiSelect = false;
+            this.dataGridView_CL.Name = "dataGridView_CL";
+            this.dataGridView_CL.RowHeadersVisible = false;
+            this.dataGridView_CL.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            this.dataGridView_CL.ShowCellToolTips = false;
+            this.dataGridView_CL.Size = new System.Drawing.Size(147, 480);
+            this.dataGridView_CL.TabIndex = 1;
+            this.dataGridView_CL.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridView_CL_CellBeginEdit);
+            this.dataGridView_CL.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CL_CellEndEdit);
+            this.dataGridView_CL.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridView_CL_DataBindingComplete);
             // 
             // chart_CL
             // 
@@ -251,7 +251,7 @@ namespace TELVONO
             this.Controls.Add(this.button_OK);
             this.Controls.Add(this.label10);
             this.Controls.Add(this.chart_CL);
-            this.Controls.Add(this.dataGridView_DALI_CL);
+            this.Controls.Add(this.dataGridView_CL);
             this.DoubleBuffered = true;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -265,7 +265,7 @@ namespace TELVONO
             this.Text = "Constant Light";
             this.TopMost = true;
             this.Load += new System.EventHandler(this.Form_CL_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_DALI_CL)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_CL)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chart_CL)).EndInit();
             this.groupBox4.ResumeLayout(false);
             this.groupBox4.PerformLayout();
@@ -276,7 +276,7 @@ namespace TELVONO
 
         #endregion
 
-        private System.Windows.Forms.DataGridView dataGridView_DALI_CL;
+        private System.Windows.Forms.DataGridView dataGridView_CL;
         private System.Windows.Forms.DataVisualization.Charting.Chart chart_CL;
         private System.Windows.Forms.Button button_CL_readTab;
         private System.Windows.Forms.Button button_CL_write;

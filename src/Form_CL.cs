@@ -17,7 +17,7 @@ namespace TELVONO
         public const int TIME_TABLE_START = 22;
         public const int TIME_TABLE_LENGTH = 3;
 
-        int DataGridView_DALI_CL_selected;
+        int cellValueBeforeEdit;
         DataTable dt_CL_tmp;
         int Time_EndOfLife_tmp;
         int currentMax_Per_tmp;
@@ -29,8 +29,8 @@ namespace TELVONO
             Time_EndOfLife_tmp = TelvoNo.time_EndOfLife;
             label_EndOfLife.Text = Form_OutCurrent.time_EndOfLife_tmp.ToString();
             label_maxPer.Text = Form_OutCurrent.currentMaxPer_tmp.ToString();
-            dataGridView_DALI_CL.DefaultCellStyle.Font = new Font(dataGridView_DALI_CL.Font.FontFamily, 9, FontStyle.Bold);
-            dataGridView_DALI_CL.DefaultCellStyle.ForeColor = Color.Navy;
+            dataGridView_CL.DefaultCellStyle.Font = new Font(dataGridView_CL.Font.FontFamily, 9, FontStyle.Bold);
+            dataGridView_CL.DefaultCellStyle.ForeColor = Color.Navy;
             // CurrentCulture may be read-only, so a clone is edited and set back. This makes "."
             // the decimal separator for every later parse and format on this thread, not only in
             // this form.
@@ -45,13 +45,12 @@ namespace TELVONO
             dt_CL_tmp = Form_OutCurrent.dt_CL_1_tmp.Copy();
             Time_EndOfLife_tmp = Form_OutCurrent.time_EndOfLife_tmp;
             currentMax_Per_tmp = Form_OutCurrent.currentMaxPer_tmp;
-            dataGridView_DALI_CL.DataSource = dt_CL_tmp;
-            dataGridView_DALI_CL.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
-            dataGridView_DALI_CL.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
-            dataGridView_DALI_CL.Columns[0].ReadOnly = true;
+            dataGridView_CL.DataSource = dt_CL_tmp;
+            dataGridView_CL.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
+            dataGridView_CL.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
+            dataGridView_CL.Columns[0].ReadOnly = true;
 
             Series Constant_Light = new Series();
-            Series Constant_Light1 = new Series();
 
             Constant_Light.Name = "Constant Light";
             Constant_Light.Color = Color.Orange;
@@ -92,16 +91,16 @@ namespace TELVONO
             }
         }
 
-        private void dataGridView_DALI_CL_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        private void dataGridView_CL_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             double number;
 
             int rowIndex = e.RowIndex;
             int columnIndex = e.ColumnIndex;
                              
-            if (!double.TryParse(dataGridView_DALI_CL.Rows[rowIndex].Cells[columnIndex].Value.ToString(), NumberStyles.AllowDecimalPoint, null, out number))
+            if (!double.TryParse(dataGridView_CL.Rows[rowIndex].Cells[columnIndex].Value.ToString(), NumberStyles.AllowDecimalPoint, null, out number))
             {
-                dataGridView_DALI_CL.Rows[rowIndex].Cells[e.ColumnIndex].Value = (DataGridView_DALI_CL_selected / 10.0).ToString("###.0");
+                dataGridView_CL.Rows[rowIndex].Cells[e.ColumnIndex].Value = (cellValueBeforeEdit / 10.0).ToString("###.0");
                 MessageBox.Show("Only numbers! \n Use comma as decimal point.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
@@ -119,7 +118,7 @@ namespace TELVONO
                     else if (number > currentMax_Per_tmp) number = currentMax_Per_tmp;
                 }
                 
-                dataGridView_DALI_CL.Rows[rowIndex].Cells[columnIndex].Value = number.ToString("###.0");
+                dataGridView_CL.Rows[rowIndex].Cells[columnIndex].Value = number.ToString("###.0");
 
                 // Keeps the time column non-decreasing. Later rows below the new value are raised
                 // to it and earlier rows above it are lowered, e.g. times 3, 6, 9 with row 1 set
@@ -127,35 +126,35 @@ namespace TELVONO
                 if (columnIndex == 0)
                 {
                   int t;
-                  for (int i = rowIndex; i < dataGridView_DALI_CL.Rows.Count; i++) 
+                  for (int i = rowIndex; i < dataGridView_CL.Rows.Count; i++) 
                   {
-                     t = Convert.ToInt32(dataGridView_DALI_CL.Rows[i].Cells[0].Value);
+                     t = Convert.ToInt32(dataGridView_CL.Rows[i].Cells[0].Value);
                      if (t < number) 
                      {
-                        dataGridView_DALI_CL.Rows[i].Cells[0].Value = number;
+                        dataGridView_CL.Rows[i].Cells[0].Value = number;
                      }
                   }
                   for (int i = rowIndex; i >= 0; i--) 
                   {
-                     t = Convert.ToInt32(dataGridView_DALI_CL.Rows[i].Cells[0].Value);
+                     t = Convert.ToInt32(dataGridView_CL.Rows[i].Cells[0].Value);
                      if (t > number) 
                      {
-                        dataGridView_DALI_CL.Rows[i].Cells[0].Value = number;
+                        dataGridView_CL.Rows[i].Cells[0].Value = number;
                      }
                   }
                }
 
                 // Copies the edited value back to the table so the chart rebinds with it.
-                dt_CL_tmp.Rows[rowIndex][columnIndex] = dataGridView_DALI_CL.Rows[rowIndex].Cells[columnIndex].Value;
+                dt_CL_tmp.Rows[rowIndex][columnIndex] = dataGridView_CL.Rows[rowIndex].Cells[columnIndex].Value;
                 chart_CL.DataBind();
             }
         }
 
-        private void dataGridView_DALI_CL_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        private void dataGridView_CL_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             // Stores the value in tenths so an int can keep one decimal, e.g. 105.5 becomes 1055;
             // a failed edit in CellEndEdit restores it as 1055 / 10.0 = 105.5.
-            DataGridView_DALI_CL_selected = Convert.ToInt32(Convert.ToDouble(dataGridView_DALI_CL.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()) * 10);
+            cellValueBeforeEdit = Convert.ToInt32(Convert.ToDouble(dataGridView_CL.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()) * 10);
         }
 
         private void button_CL_readTab_Click(object sender, EventArgs e)
@@ -181,9 +180,9 @@ namespace TELVONO
                 rows = row.GetLength(0);
                 row = lines[20].Split(';');
                 maxP = Convert.ToDouble(row[1]);
-                if (maxP > 130)
+                if (maxP > Form_OutCurrent.DEFAULT_CL_MAX_PERC)
                 {
-                    MessageBox.Show("CL % exceed " + 130.ToString() + "%", "File error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("CL % exceed " + Form_OutCurrent.DEFAULT_CL_MAX_PERC.ToString() + "%", "File error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -306,7 +305,7 @@ namespace TELVONO
             chart_CL.DataBind();
          }
 
-        private void dataGridView_DALI_CL_Time_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        private void dataGridView_CL_Time_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             
         }
@@ -327,12 +326,12 @@ namespace TELVONO
           
         }
 
-        private void dataGridView_DALI_CL_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void dataGridView_CL_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // DataBindingComplete fires again on every rebind, so the fixed last row is greyed and
             // locked again each time.
-            dataGridView_DALI_CL.Rows[19].DefaultCellStyle.BackColor = Color.LightGray;
-            dataGridView_DALI_CL.Rows[19].ReadOnly = true;
+            dataGridView_CL.Rows[19].DefaultCellStyle.BackColor = Color.LightGray;
+            dataGridView_CL.Rows[19].ReadOnly = true;
         }
 
         private void button_OK_Click(object sender, EventArgs e)

@@ -58,22 +58,22 @@ namespace TELVONO
             if (currentMaxPer_tmp == 0) currentMaxPer_tmp = DEFAULT_CL_MAX_PERC; // max current in %
 
             // Compute constant minimums
-            currentMinPhy = (int)currentMax_tmp * TelvoNo.prod_connected.deviceMinCurrentPhy_per / 100; // convert to mA
+            currentMinPhy = currentMax_tmp * TelvoNo.prod_connected.deviceMinCurrentPhy_per / 100; // convert to mA
             currentMinSettable = TelvoNo.prod_connected.deviceMinCurrent;
 
             // Update trackbar
-            trackBar_maxCurrent.Minimum = (int)currentMinSettable; //value in mA
-            trackBar_maxCurrent.Maximum = (int)currentMax_tmp; //value in mA
+            trackBar_maxCurrent.Minimum = currentMinSettable; //value in mA
+            trackBar_maxCurrent.Maximum = currentMax_tmp; //value in mA
 
             // 378
             float perc = ((float)TelvoNo.prod_connected.deviceMinCurrent / (float)currentMax_tmp);
 
             // The slider shrinks by the share of the range below the minimum. With min 70 and max
             // 700, perc is 0.1 and the height is 378 - 37 = 341.
-            trackBar_maxCurrent.Height = DEFAULT_TRACKSIZE - (int)(378 * perc);
+            trackBar_maxCurrent.Height = DEFAULT_TRACKSIZE - (int)(DEFAULT_TRACKSIZE * perc);
             // TrackBar.Value throws ArgumentOutOfRangeException outside Minimum..Maximum, so the
             // stored max set current must lie between deviceMinCurrent and currentMax_tmp.
-            trackBar_maxCurrent.Value = (int)currentMaxSet_tmp; // value in mA
+            trackBar_maxCurrent.Value = currentMaxSet_tmp; // value in mA
 
             textBox_maxCurrent.Text = currentMaxSet_tmp.ToString();
             textBox_startCurrent.Text = currentStartSet_tmp.ToString();
@@ -90,16 +90,16 @@ namespace TELVONO
                 checkBox_CL.Checked = true;
             }
 
-            ((ChartArea)chart_current.ChartAreas[0]).BackGradientStyle = GradientStyle.TopBottom;
-            ((ChartArea)chart_current.ChartAreas[0]).BackColor = System.Drawing.Color.White;
-            ((ChartArea)chart_current.ChartAreas[0]).BackSecondaryColor = Color.Blue;
+            chart_current.ChartAreas[0].BackGradientStyle = GradientStyle.TopBottom;
+            chart_current.ChartAreas[0].BackColor = System.Drawing.Color.White;
+            chart_current.ChartAreas[0].BackSecondaryColor = Color.Blue;
 
-            ((ChartArea)chart_current.ChartAreas[0]).AxisX.Minimum = 0.0f;
-            ((ChartArea)chart_current.ChartAreas[0]).AxisX.Maximum = 100.0f;
+            chart_current.ChartAreas[0].AxisX.Minimum = 0.0f;
+            chart_current.ChartAreas[0].AxisX.Maximum = 100.0f;
 
-            ((ChartArea)chart_current.ChartAreas[0]).AxisX.ScaleView.Zoom(0, 100.0f);
+            chart_current.ChartAreas[0].AxisX.ScaleView.Zoom(0, 100.0f);
 
-            ((ChartArea)chart_current.ChartAreas[0]).AxisY.Minimum = 0.0f;
+            chart_current.ChartAreas[0].AxisY.Minimum = 0.0f;
 
             chart_current.Titles.Add("Output Current (mA)"); // value
 
@@ -126,12 +126,12 @@ namespace TELVONO
         /// </summary>
         private void UpdateChartCurrent()
         {           
-                ((ChartArea)chart_current.ChartAreas[0]).AxisY.Interval = (int)currentMax_tmp / 7;
-                ((ChartArea)chart_current.ChartAreas[0]).AxisY.Maximum = currentMax_tmp + currentMax_tmp / 20;
-                ((ChartArea)chart_current.ChartAreas[0]).AxisY.ScaleView.Zoom(0, currentMax_tmp + currentMax_tmp / 20);
+                chart_current.ChartAreas[0].AxisY.Interval = currentMax_tmp / 7;
+                chart_current.ChartAreas[0].AxisY.Maximum = currentMax_tmp + currentMax_tmp / 20;
+                chart_current.ChartAreas[0].AxisY.ScaleView.Zoom(0, currentMax_tmp + currentMax_tmp / 20);
             
             
-            ((ChartArea)chart_current.ChartAreas[0]).AxisX.LabelStyle.Enabled = false;
+            chart_current.ChartAreas[0].AxisX.LabelStyle.Enabled = false;
             // Series are rebuilt on every call, so clearing prevents duplicates.
             chart_current.Series.Clear();
 
@@ -219,7 +219,7 @@ namespace TELVONO
             if (currentMaxSet_tmp > trackBar_maxCurrent.Maximum)
             {
                 currentMaxSet_tmp = trackBar_maxCurrent.Maximum;
-                currentStartSet_tmp = (short)(currentMaxSet_tmp / (float)(currentMaxPer_tmp / 100.0f));                
+                currentStartSet_tmp = (short)(currentMaxSet_tmp / (currentMaxPer_tmp / 100.0f));                
             }
             trackBar_maxCurrent.Value = currentMaxSet_tmp;
 

@@ -331,7 +331,7 @@ namespace TELVONO
         private void UpdateChartCurrent()
         {
             // Set valore del limite di iout massimo y
-            chart_current_panos.ChartAreas[0].AxisY.Interval = ((int)(IOUT_max / 5)); 
+            chart_current_panos.ChartAreas[0].AxisY.Interval = IOUT_max / 5; 
 
             // This leaves 5 % headroom above the max-current markers: 400 + 20 = 420 for the 12
             // model, and 750 + 37 = 787 for the 35 model.

@@ -98,7 +98,6 @@ namespace TELVONO
                     string dataString1="";
                     sendPasswordChars(password);
                     string data_in = "";
-                    string data_out = "";
                     Comm_write_data_nobg("val" +                    2.ToString("000") + Environment.NewLine);//mode_wordR
                     Comm_write_data_nobg("c273" + Environment.NewLine);//   RTRF_POTE_DW_PD = 1
                     dataString1 = 56.ToString("000");
@@ -126,9 +125,9 @@ namespace TELVONO
                         MessageBox.Show("Failed: invalid Password!", "Password", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                catch (Exception i)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(i.Message, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             // Reached on every path after the length check, so the dialog closes whether the
